@@ -1,0 +1,160 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Security;
+
+internal unsafe class Module1
+{
+    [DllImport("", EntryPoint="", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
+    [SuppressUnmanagedCodeSecurity]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static extern bool SetSoundComponentVolume(
+		Compositing.MixComponent* P_0,
+		float P_1);
+    [DllImport("", EntryPoint="", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
+    [SuppressUnmanagedCodeSecurity]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    internal static extern void SetMixVolume(
+		Compositing.MixComponent* P_0,
+		float P_1);
+
+    internal static Type[] GetRandomPlayerTypes()
+    {
+        // Order and count fix the list of stored data types; keep it in step with whatever reads
+        // them.
+        Type[] types = new Type[9];
+        types[0] = typeof(RandomPlayer.FolderParam);
+        types[1] = typeof(RandomPlayer.Playlist);
+        types[2] = typeof(RandomPlayer.Command);
+        types[3] = typeof(RandomPlayer.MemoryVideoParam);
+        types[4] = typeof(RandomPlayer.FilterConfig);
+        types[5] = typeof(RandomPlayer.FilterMethod);
+        types[6] = typeof(string);
+        types[7] = typeof(RandomPlayer.SerializableSystemConfig);
+        types[8] = typeof(RandomPlayer.ColorTemplate);
+        return types;
+    }
+
+    internal static void ApplyBaseMute([MarshalAs(UnmanagedType.U1)] bool onOff, [MarshalAs(UnmanagedType.U1)] bool update)
+    {
+        RandomPlayer.Globals.s_Config.m_SoundBaseMute = onOff;
+        // Muting sends 0 to the mix but leaves m_SoundBaseVolume untouched, so unmuting restores
+        // the previous level.
+        if (RandomPlayer.Globals.s_Config.m_SoundBaseMute)
+            SetMixVolume(RandomPlayer.Globals.s_MixComponent, 0f);
+        else
+            SetMixVolume(RandomPlayer.Globals.s_MixComponent, RandomPlayer.Globals.s_Config.m_SoundBaseVolume);
+
+        if (update && RandomPlayer.Globals.s_Conv != null)
+        {
+            // A hidden volume bar is shown for the overall mix (-1), placed just above the main
+            // panel and aligned with the sound button.
+            if (RandomPlayer.Globals.s_AddControls.m_VolumeBar.Visible)
+                RandomPlayer.Globals.s_AddControls.m_VolumeBar.Invalidate();
+            else
+                RandomPlayer.Globals.s_AddControls.VolumeShow(
+                    -1,
+                    RandomPlayer.Globals.s_Conv.m_MainVideoControl.m_MainPanel.Top - RandomPlayer.Globals.s_AddControls.m_VolumeControl.Height,
+                    RandomPlayer.Globals.s_Conv.m_MainVideoControl.m_Sound.Left + RandomPlayer.Globals.s_Conv.m_MainVideoControl.m_MainPanel.Left
+                );
+            RandomPlayer.Globals.s_Conv.m_MainVideoControl.ButtonUpdate();
+        }
+    }
+
+    /// <summary>
+    /// vId indexes both m_MVP and m_VideoParams, so it must be valid for both.
+    /// </summary>
+    internal static void ApplyVideoMute(int vId, [MarshalAs(UnmanagedType.U1)] bool onOff)
+    {
+        if (RandomPlayer.Globals.s_Conv != null)
+        {
+            RandomPlayer.Globals.s_CurrentPlaylist.m_MVP[vId].m_SoundMute = onOff;
+            RandomPlayer.MemoryVideoParam temp = RandomPlayer.Globals.s_CurrentPlaylist.m_MVP[vId];
+            // A video is heard only when neither it nor the overall mix is muted; otherwise its
+            // component is set to 0 while m_SoundVolume keeps the stored level for unmuting.
+            if (!temp.m_SoundMute && !RandomPlayer.Globals.s_Config.m_SoundBaseMute)
+                SetSoundComponentVolume(RandomPlayer.Globals.s_Conv.m_VideoParams[vId].soundComponent, temp.m_SoundVolume);
+            else
+                SetSoundComponentVolume(RandomPlayer.Globals.s_Conv.m_VideoParams[vId].soundComponent, 0f);
+            if (RandomPlayer.Globals.s_AddControls.m_VolumeBar.Visible)
+                RandomPlayer.Globals.s_AddControls.m_VolumeBar.Invalidate();
+            RandomPlayer.Globals.s_Conv.m_VideoParams[vId].videoControl.ButtonUpdate();
+        }
+    }
+
+    internal static void SetBaseVolumeAndApply(float volume, [MarshalAs(UnmanagedType.U1)] bool update)
+    {
+        // Setting a volume while muted unmutes first, without a UI refresh, since ApplyBaseVolume
+        // refreshes below when asked.
+        if (RandomPlayer.Globals.s_Config.m_SoundBaseMute)
+            ApplyBaseMute(false, false);
+        ApplyBaseVolume(volume, update);
+    }
+
+    internal static void ApplyBaseVolume(float volume, [MarshalAs(UnmanagedType.U1)] bool update)
+    {
+        // Clamp to 0..1, e.g. 0.9 + 0.2 gives 1.0 and 0.05 - 0.1 gives 0.
+        if (volume < 0f)
+            volume = 0f;
+        else if (volume > 1f)
+            volume = 1f;
+        RandomPlayer.Globals.s_Config.m_SoundBaseVolume = volume;
+        SetMixVolume(RandomPlayer.Globals.s_MixComponent, volume);
+        if (update && RandomPlayer.Globals.s_Conv != null)
+        {
+            // The bar is only repainted when it already shows the overall volume (m_VolumeVid of
+            // -1); otherwise it is reshown for the mix, above the main panel at the sound button.
+            if (RandomPlayer.Globals.s_AddControls.m_VolumeControl.Visible && RandomPlayer.Globals.s_AddControls.m_VolumeVid == -1)
+                RandomPlayer.Globals.s_AddControls.m_VolumeBar.Invalidate();
+            else
+                RandomPlayer.Globals.s_AddControls.VolumeShow(
+                    -1,
+                    RandomPlayer.Globals.s_Conv.m_MainVideoControl.m_MainPanel.Top - RandomPlayer.Globals.s_AddControls.m_VolumeControl.Height,
+                    RandomPlayer.Globals.s_Conv.m_MainVideoControl.m_Sound.Left + RandomPlayer.Globals.s_Conv.m_MainVideoControl.m_MainPanel.Left
+                );
+            RandomPlayer.Globals.s_Conv.m_MainVideoControl.ButtonUpdate();
+        }
+    }
+
+    internal static void SetVideoVolumeAndApply(int vId, float volume)
+    {
+        if (RandomPlayer.Globals.s_Conv != null)
+        {
+            // Same rule per video: a new volume clears that video's mute before it is applied.
+            if (RandomPlayer.Globals.s_CurrentPlaylist.m_MVP[vId].m_SoundMute)
+                ApplyVideoMute(vId, false);
+            ApplyVideoVolume(vId, volume);
+        }
+    }
+
+    internal static void ApplyVideoVolume(int vId, float volume)
+    {
+        if (RandomPlayer.Globals.s_Conv != null)
+        {
+            if (volume < 0f)
+                volume = 0f;
+            else if (volume > 1f)
+                volume = 1f;
+            // The video's mute is cleared by the caller above; called on its own, this sends the
+            // volume even while the video or the mix is muted.
+            RandomPlayer.Globals.s_CurrentPlaylist.m_MVP[vId].m_SoundVolume = volume;
+            SetSoundComponentVolume(RandomPlayer.Globals.s_Conv.m_VideoParams[vId].soundComponent, volume);
+            if (RandomPlayer.Globals.s_AddControls.m_VolumeBar.Visible)
+                RandomPlayer.Globals.s_AddControls.m_VolumeBar.Invalidate();
+            RandomPlayer.Globals.s_Conv.m_VideoParams[vId].videoControl.ButtonUpdate();
+        }
+    }
+
+    internal static void AdjustBaseVolume(float volume)
+    {
+        // Nudge by a signed step; the sum is clamped later, so repeated steps stop at 0 or 1.
+        SetBaseVolumeAndApply(RandomPlayer.Globals.s_Config.m_SoundBaseVolume + volume, true);
+    }
+
+    internal static void AdjustVideoVolume(int vId, float volume)
+    {
+        if (RandomPlayer.Globals.s_Conv != null)
+            SetVideoVolumeAndApply(vId, RandomPlayer.Globals.s_CurrentPlaylist.m_MVP[vId].m_SoundVolume + volume);
+    }
+}

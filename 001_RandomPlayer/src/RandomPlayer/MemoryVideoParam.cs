@@ -1,0 +1,174 @@
+using System;
+using System.Xml.Serialization;
+
+namespace RandomPlayer {
+	//	ビデオフィルタ情報
+	[Serializable]
+	public unsafe partial class MemoryVideoParam : IDisposable {
+		public int					m_FilterSwitch;
+		public int					m_FilterId;
+		public int[]				m_FilterTrackBarC;	//	可変メソッド変動
+		public int[]				m_FilterTrackBar;	//	フィルタ変動
+		public float				m_FilterTransmissionR,
+									m_FilterTransmissionG,
+									m_FilterTransmissionB;
+		public int					m_FilterTransmissionARGB;
+		/// <summary>
+		/// XmlSerializer cannot write native pointers, so these and the spuit value are left out of
+		/// the saved file.
+		/// </summary>
+		[XmlIgnore]
+		public int					m_FilterTransmissionSpuit;
+		[XmlIgnore]
+		public cv.Scalar*			m_FilterLower;
+		[XmlIgnore]
+		public cv.Scalar*			m_FilterUpper;
+		public bool					m_FilterColorAttributeOpen;
+		public bool					m_SoundMute;
+		public float				m_SoundVolume;
+
+		//	----------------------------------------
+		public MemoryVideoParam() {
+			int	i;
+
+			this.m_FilterSwitch = 0;
+			this.m_FilterId = 110;
+			this.m_FilterTrackBarC = new int[Globals.s_SystemConfig.m_VariableMethodsC.Length];
+			this.m_FilterTrackBar = new int[3];
+			this.m_FilterTransmissionR = 0.0f;
+			this.m_FilterTransmissionG = 0.0f;
+			this.m_FilterTransmissionB = 1.0f;
+			// Packed ARGB form of the same blue as the 0/0/1 floats above. unchecked is needed
+			// because the literal is larger than int.MaxValue.
+			this.m_FilterTransmissionARGB = unchecked((int)0xF80000FF);
+			this.m_FilterTransmissionSpuit = 0;
+			this.m_FilterColorAttributeOpen = false;
+			this.m_SoundMute = false;
+			this.m_SoundVolume = 1.0f;
+
+			// int.MinValue marks a slot as unset. Init later replaces it with that method's
+			// default.
+			for (i = 0; i < Globals.s_SystemConfig.m_VariableMethodsC.Length; i++) {
+				this.m_FilterTrackBarC[i] = int.MinValue;
+			}
+
+			for (i = 0; i < 3; i++) {
+				this.m_FilterTrackBar[i] = int.MinValue;
+			}
+		}
+
+		//	----------------------------------------
+		//	解放
+		public void Close() {
+			// Each native buffer is one cv.Scalar of four doubles, so 32 bytes.
+			if (this.m_FilterLower != null) {
+				Module1.delete((void *)this.m_FilterLower, 32ul);
+			}
+			if (this.m_FilterUpper != null) {
+				Module1.delete((void *)this.m_FilterUpper, 32ul);
+			}
+		}
+
+		/// <summary>
+		/// Repairs a new or loaded parameter set. Arrays whose length no longer matches the config
+		/// are rebuilt, and unset or out-of-range values are replaced with defaults.
+		/// </summary>
+		public static void Init(int vId, MemoryVideoParam terget) {
+			int				i;
+			FilterConfig	filterConfig;
+
+			// This may reset m_FilterId to 0 when the saved id is unknown.
+			filterConfig = Globals.s_SystemConfig.m_FilterConfigs[terget.GetFilterConfigIndex()];
+
+			//	可変メソッドの確認
+			if (terget.m_FilterTrackBarC.Length != Globals.s_SystemConfig.m_VariableMethodsC.Length) {
+				terget.m_FilterTrackBarC = new int[Globals.s_SystemConfig.m_VariableMethodsC.Length];
+				for (i = 0; i < Globals.s_SystemConfig.m_VariableMethodsC.Length; i++) {
+					terget.m_FilterTrackBarC[i] = int.MinValue;
+				}
+			}
+			for (i = 0; i < Globals.s_SystemConfig.m_VariableMethodsC.Length; i++) {
+				if (terget.m_FilterTrackBarC[i] == int.MinValue) {
+					terget.m_FilterTrackBarC[i] = Globals.s_SystemConfig.m_VariableMethodsC[i].def;
+				}
+				// The bounds are inclusive. For example, with input1 -5, input2 5 and def 0, a
+				// saved 9 becomes 0 and a saved 5 is kept.
+				if (terget.m_FilterTrackBarC[i] < Globals.s_SystemConfig.m_VariableMethodsC[i].input1 || terget.m_FilterTrackBarC[i] > Globals.s_SystemConfig.m_VariableMethodsC[i].input2) {
+					terget.m_FilterTrackBarC[i] = Globals.s_SystemConfig.m_VariableMethodsC[i].def;
+				}
+			}
+
+			//	フィルタ可変値の確認
+			if (terget.m_FilterTrackBar.Length != 3) {
+				terget.m_FilterTrackBar = new int[3];
+				for (i = 0; i < 3; i++) {
+					terget.m_FilterTrackBar[i] = int.MinValue;
+				}
+			}
+			// A filter with no variable methods leaves m_FilterTrackBar as it is. The control is
+			// updated only after the value is settled.
+			if (filterConfig.m_VariableMethods != null) {
+				for (i = 0; i < filterConfig.m_VariableMethods.Length; i++) {
+					if (terget.m_FilterTrackBar[i] == int.MinValue) {
+						terget.m_FilterTrackBar[i] = filterConfig.m_VariableMethods[i].def;
+					}
+					if (terget.m_FilterTrackBar[i] < filterConfig.m_VariableMethods[i].input1 || terget.m_FilterTrackBar[i] > filterConfig.m_VariableMethods[i].input2) {
+						terget.m_FilterTrackBar[i] = filterConfig.m_VariableMethods[i].def;
+					}
+					Globals.s_AddControls.SetFilterVariable(vId, i);
+				}
+			}
+		}
+
+		/// <summary>
+		/// The target's arrays must already be at least as long as the config sizes. Sound, the
+		/// colour-attribute flag and the native bounds are not copied.
+		/// </summary>
+		public void Copy(MemoryVideoParam terget) {
+			int		i;
+
+			terget.m_FilterSwitch = this.m_FilterSwitch;
+			terget.m_FilterId = this.m_FilterId;
+			
+			for (i = 0; i < Globals.s_SystemConfig.m_VariableMethodsC.Length; i++) {
+				terget.m_FilterTrackBarC[i] = this.m_FilterTrackBarC[i];
+			}
+			for (i = 0; i < 3; i++) {
+				terget.m_FilterTrackBar[i] = this.m_FilterTrackBar[i];
+			}
+
+			terget.m_FilterTransmissionR = this.m_FilterTransmissionR;
+			terget.m_FilterTransmissionG = this.m_FilterTransmissionG;
+			terget.m_FilterTransmissionB = this.m_FilterTransmissionB;
+			terget.m_FilterTransmissionARGB = this.m_FilterTransmissionARGB;
+			terget.m_FilterTransmissionSpuit = this.m_FilterTransmissionSpuit;
+			// This runs last so it sees the copied transmission values.
+			terget.UpdateHsv(5f);
+		}
+
+		/// <summary>
+		/// An unknown id falls back to filter 0, and that change is kept in m_FilterId.
+		/// </summary>
+		public int GetFilterConfigIndex() {
+			if (Globals.s_IdTable[this.m_FilterId] == null) {
+				this.m_FilterId = 0;
+			}
+			return (int)Globals.s_IdTable[this.m_FilterId];
+		}
+
+
+		protected virtual void Dispose(bool disposing) {
+			if (disposing == true) {
+				Close();
+			}
+		}
+		#region IDisposable member
+
+		public void Dispose() {
+			Dispose(true);
+			GC.SuppressFinalize(this);
+		}
+		#endregion // End of implemetation IDispose
+
+	}
+}

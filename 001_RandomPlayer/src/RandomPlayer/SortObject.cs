@@ -1,0 +1,10 @@
+namespace RandomPlayer
+{
+    public class SortObject
+    {
+        public int order;
+        public int index;
+        public string @string;
+        public object @object;
+    }
+}

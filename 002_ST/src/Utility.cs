@@ -1,0 +1,70 @@
+using System;
+using System.Collections;
+using System.Windows.Forms;
+
+namespace ST
+{
+    class Utility
+    {
+        /// <summary>
+        /// Splits arguments into switches and loose values. Switch names are uppercased, so "-i"
+        /// and "-I" match. For {"-i", "a", "b"} the result is "-I" -&gt; ["a"] and "etcArgs" -&gt;
+        /// ["b"].
+        /// </summary>
+        public static Hashtable AnalysisArgs(string[] args)
+        {
+            Hashtable acceptArgs = new Hashtable();
+            acceptArgs.Add("-I", 1);    // Indicate that the subsequent arguments are stored in Value.
+
+            Hashtable resultArgs = new Hashtable();
+            ArrayList etcArgs = new ArrayList();
+
+            for (int i = 0; i < args.Length; i++)
+            {
+                if (args[i].StartsWith("-"))
+                {
+                    string key = args[i].ToUpper();
+                    ArrayList arg = new ArrayList();
+
+                    if(acceptArgs[key] != null)
+                    {
+                        int lastIndex = (int)acceptArgs[key] + i;
+                        int tmpi = i + 1;
+                        if (tmpi <= lastIndex)
+                        {
+                            // An argument starting with "-" is never taken as a value; the outer
+                            // loop reads it as the next switch.
+                            while (tmpi < args.Length && !args[tmpi].StartsWith("-") && tmpi != args.Length)
+                            {
+                                arg.Add(args[tmpi]);
+                                i++;
+                                tmpi++;
+                                if (tmpi > lastIndex)
+                                {
+                                    break;
+                                }
+                            }
+                        }
+                    }
+
+                    // Unknown switches get an empty list. Repeating a switch makes Hashtable.Add
+                    // throw.
+                    resultArgs.Add(key, arg);
+                }
+                else
+                {
+                    etcArgs.Add(args[i]);
+                }
+            }
+            resultArgs.Add("etcArgs", etcArgs);
+
+            return resultArgs;
+        }
+
+        public static string GetCurrentPath(string fileName)
+        {
+            // Resolves next to the executable, not the working directory.
+            return Application.StartupPath + "\\" + fileName;
+        }
+    }
+}
