@@ -3,21 +3,22 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Security;
 
-internal unsafe class Module1
+internal unsafe partial class Module1
 {
-    [DllImport("", EntryPoint="", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
-    [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern bool SetSoundComponentVolume(
+    // 一度だけ行う初期化のフラグ(スタートページ、設定ページ、ショートカットキーページ、再生対象ページ、
+    // プレイリスト読み込み、フィルター設定パネル)
+    internal static bool ri, rj, rk, rl, rm, qq;
+
+    /// <summary>StopAll が立てる、2本のスレッドの終了指示</summary>
+    internal static volatile bool s_ThreadEnd;
+
+    // The native mixer is not here: both calls go to its stand-in (stubs/Compositing.cs).
+    internal static bool SetSoundComponentVolume(
 		Compositing.MixComponent* P_0,
-		float P_1);
-    [DllImport("", EntryPoint="", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
-    [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    internal static extern void SetMixVolume(
+		float P_1) => Compositing.MixComponent.SetVolume(P_0, P_1);
+    internal static void SetMixVolume(
 		Compositing.MixComponent* P_0,
-		float P_1);
+		float P_1) => Compositing.MixComponent.SetVolume(P_0, P_1);
 
     internal static Type[] GetRandomPlayerTypes()
     {
@@ -156,5 +157,85 @@ internal unsafe class Module1
     {
         if (RandomPlayer.Globals.s_Conv != null)
             SetVideoVolumeAndApply(vId, RandomPlayer.Globals.s_CurrentPlaylist.m_MVP[vId].m_SoundVolume + volume);
+    }
+
+    internal static void Sleep(uint milliseconds)
+    {
+        System.Threading.Thread.Sleep((int)milliseconds);
+    }
+
+    /// <summary>
+    /// Frees a block of the given size that the matching allocation (Marshal.AllocHGlobal) took.
+    /// </summary>
+    internal static void delete(void* pointer, ulong size)
+    {
+        Marshal.FreeHGlobal((IntPtr)pointer);
+    }
+
+    /// <summary>
+    /// Like Win32 GetKeyState: negative while the key or mouse button is held, else 0.
+    /// </summary>
+    internal static short GetKeyState(int virtualKey)
+    {
+        bool down;
+        switch (virtualKey)
+        {
+            case RandomPlayer.Globals.VK_SHIFT:
+                down = (System.Windows.Forms.Control.ModifierKeys & System.Windows.Forms.Keys.Shift) != 0;
+                break;
+            case RandomPlayer.Globals.VK_CONTROL:
+                down = (System.Windows.Forms.Control.ModifierKeys & System.Windows.Forms.Keys.Control) != 0;
+                break;
+            case RandomPlayer.Globals.VK_MENU:
+                down = (System.Windows.Forms.Control.ModifierKeys & System.Windows.Forms.Keys.Alt) != 0;
+                break;
+            case 0x01:
+                down = (System.Windows.Forms.Control.MouseButtons & System.Windows.Forms.MouseButtons.Left) != 0;
+                break;
+            case 0x02:
+                down = (System.Windows.Forms.Control.MouseButtons & System.Windows.Forms.MouseButtons.Right) != 0;
+                break;
+            case 0x04:
+                down = (System.Windows.Forms.Control.MouseButtons & System.Windows.Forms.MouseButtons.Middle) != 0;
+                break;
+            default:
+                down = false;
+                break;
+        }
+        return down ? (short)-128 : (short)0;
+    }
+
+    /// <summary>
+    /// 描画更新スレッド: メインフォームのタイマー処理を定期的に呼ぶ
+    /// </summary>
+    internal static void aaz(object param)
+    {
+        while (!s_ThreadEnd)
+        {
+            try
+            {
+                if (RandomPlayer.Globals.s_MainForm.IsHandleCreated)
+                {
+                    RandomPlayer.Globals.s_MainForm.TimerInvoke();
+                }
+            }
+            catch (InvalidOperationException e)
+            {
+                // 終了中にハンドルが破棄された
+                System.Diagnostics.Debug.WriteLine("aaz:{0}", e.Message);
+            }
+            Sleep(100u);
+        }
+    }
+
+    /// <summary>
+    /// 最低優先度スレッド
+    /// </summary>
+    internal static void abb(object param)
+    {
+        while (!s_ThreadEnd)
+        {
+            Sleep(100u);
+        }
     }
 }

@@ -15,6 +15,7 @@ namespace ST
         {
             Hashtable acceptArgs = new Hashtable();
             acceptArgs.Add("-I", 1);    // Indicate that the subsequent arguments are stored in Value.
+            acceptArgs.Add("-E", 1);    // The application path that CheckData asks for.
 
             Hashtable resultArgs = new Hashtable();
             ArrayList etcArgs = new ArrayList();

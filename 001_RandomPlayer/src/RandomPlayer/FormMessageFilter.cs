@@ -14,5 +14,10 @@ namespace RandomPlayer
         {
             m_MouseFirst = 0;
         }
+
+        public bool PreFilterMessage(ref Message m)
+        {
+            return false;
+        }
     }
 }

@@ -89,7 +89,7 @@ namespace RandomPlayer
             }
 
             //チャンネルを登録する。
-            ChannelServices.RegisterChannel(Globals.s_ServerChannel, true);
+            ChannelServices.RegisterChannel(Globals.s_ServerChannel, (IChannel)Globals.s_ServerChannel is ISecurableChannel);
 
             //IPCを、外部公開する
             Globals.s_IpcData = new IpcData();
@@ -134,7 +134,7 @@ namespace RandomPlayer
             try
             {
                 Globals.s_ClientChannel = new IpcClientChannel();
-                ChannelServices.RegisterChannel(Globals.s_ClientChannel, true);
+                ChannelServices.RegisterChannel(Globals.s_ClientChannel, (IChannel)Globals.s_ClientChannel is ISecurableChannel);
 
                 Globals.s_IpcData = (IpcData)Activator.GetObject(typeof(IpcData),
                     "ipc://" + "ST_" + "RandomPlayer" + "/"

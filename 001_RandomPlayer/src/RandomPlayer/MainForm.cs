@@ -230,6 +230,7 @@ namespace RandomPlayer
             Text = ver.ProductName + " [Ver " + major.ToString() + "." + midle.ToString() + "." + buildno.ToString() + "]";
 
             // The background threads start only after the UI and controls are built.
+            Module1.s_ThreadEnd = false;
             m_RefreshThread = new System.Threading.Thread(new ParameterizedThreadStart(Module1.aaz));
             m_RefreshThread.Priority = ThreadPriority.Normal;
             m_RefreshThread.Start();
@@ -1400,6 +1401,91 @@ namespace RandomPlayer
                 uip_PlayTerget.RowStyles[4] = new RowStyle(SizeType.Percent, 0);
                 ui_Files.Visible = true;
                 uip_PlayTerget.RowStyles[5] = new RowStyle(SizeType.Percent, 100.0F);
+            }
+        }
+        //********************************
+        //テキスト入力の開始・終了
+        //********************************
+        public void TextBox_Enter(object sender, EventArgs e)
+        {
+            // 入力前の値は TextBoxInt_Validating で戻すために保持する
+            m_TextOld = ((Control)sender).Text;
+            Globals.s_TextInput = true;
+        }
+        public void TextBox_Leave(object sender, EventArgs e)
+        {
+            Globals.s_TextInput = false;
+        }
+        //********************************
+        //フォームのサイズ変更
+        //********************************
+        public void MainForm_SizeChanged(object sender, EventArgs e)
+        {
+            if (m_InitFlg > 0 && Globals.s_Conv != null)
+            {
+                Globals.s_Conv.ResetSize();
+            }
+        }
+        //********************************
+        //終了処理
+        //********************************
+        public void StopAll()
+        {
+            Module1.s_ThreadEnd = true;
+            if (Globals.s_Conv != null)
+            {
+                Globals.s_Conv.Close();
+                Globals.s_Conv = null;
+            }
+            // 初期化直後(設定ファイル削除後)は書き出さない
+            if (m_NoWriteUserConfig == false && m_InitFlg > 0)
+            {
+                SetConfig();
+                Config.WriteUserConfig(Globals.s_Config);
+            }
+        }
+        //********************************
+        //タイマー処理(描画更新スレッドから呼ばれる)
+        //********************************
+        public void MainFormTimerProcess()
+        {
+        }
+        //********************************
+        //ファイルのドロップ
+        //********************************
+        public void Form_DragDrop(object sender, DragEventArgs e)
+        {
+        }
+        //********************************
+        //ファイルのセルボタンが押されたときの処理
+        //********************************
+        public void ui_Files_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+        }
+        //******************************
+        //既定のプログラムに登録・解除
+        //******************************
+        public void ui_RegisterProgram_Click(object sender, EventArgs e)
+        {
+            StartRegisterTool("");
+        }
+        public void ui_RemoveProgram_Click(object sender, EventArgs e)
+        {
+            StartRegisterTool(" -D");
+        }
+        //登録ツール(実行ファイルと同じフォルダ)を管理者権限で起動する
+        public void StartRegisterTool(string option)
+        {
+            ProcessStartInfo info = new ProcessStartInfo(Path.Combine(System.Windows.Forms.Application.StartupPath, "ST.exe"),
+                "-I RegisterInfo.xml -E \"" + System.Windows.Forms.Application.ExecutablePath + "\"" + option);
+            info.Verb = "runas";
+            try
+            {
+                Process.Start(info);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Error [StartRegisterTool]", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
         //********************************

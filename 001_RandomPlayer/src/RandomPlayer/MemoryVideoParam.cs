@@ -157,6 +157,9 @@ namespace RandomPlayer {
 		}
 
 
+		public void UpdateHsv(float range) {
+		}
+
 		protected virtual void Dispose(bool disposing) {
 			if (disposing == true) {
 				Close();

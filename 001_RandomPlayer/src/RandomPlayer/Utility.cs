@@ -649,6 +649,60 @@ namespace RandomPlayer
         }
 
         /// <summary>
+        /// filePathのファイルが読めて、拡張子が対象(1:動画 2:画像 3:両方)に含まれるかチェックする
+        /// </summary>
+        /// <param name="filePath">ファイルパス</param>
+        /// <param name="type">1：動画　2：画像　3：動画と画像</param>
+        /// <returns>true：OK　false：NG</returns>
+        public static bool CheckFile(string filePath, int type)
+        {
+            string extension = Path.GetExtension(filePath).ToLower();
+            if (!(((type & 1) != 0 && Globals.s_ExtensionVideo[extension] != null) ||
+                ((type & 2) != 0 && Globals.s_ExtensionImage[extension] != null)))
+            {
+                return false;
+            }
+            try
+            {
+                using (File.OpenRead(filePath))
+                {
+                }
+                return true;
+            }
+            catch (Exception ex)
+            {
+                Debug.WriteLine("CheckFile:{0}", ex.Message);
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// 実行ファイル内のリソースnameを、実行ファイルのフォルダのfileに書き出す(フォルダも作る)
+        /// </summary>
+        /// <param name="name">リソース名</param>
+        /// <param name="file">書き出し先(実行ファイルのフォルダからの相対パス)</param>
+        /// <returns>true：正常終了　false：失敗</returns>
+        public static bool CopyAsset(string name, string file)
+        {
+            try
+            {
+                string path = GetCurrentPath(file).Replace('\\', Path.DirectorySeparatorChar);
+                Directory.CreateDirectory(Path.GetDirectoryName(path));
+                using (Stream stream = Assembly.GetExecutingAssembly().GetManifestResourceStream(name))
+                using (FileStream fileStream = File.Create(path))
+                {
+                    stream.CopyTo(fileStream);
+                }
+                return true;
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Error [CopyAsset]", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            }
+            return false;
+        }
+
+        /// <summary>
         /// srcパスのファイルをdstパスにコピー
         /// </summary>
         /// <param name="src">コピー元</param>

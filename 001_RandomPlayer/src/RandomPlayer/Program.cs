@@ -1,0 +1,47 @@
+using System;
+using System.Collections;
+using System.Diagnostics;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace RandomPlayer
+{
+    static class Program
+    {
+        /// <summary>
+        /// アプリケーションのメイン エントリ ポイントです。
+        /// </summary>
+        [STAThread]
+        static void Main(string[] args)
+        {
+            Mutex mutex = null;
+
+            Utility.UtilityInit();
+
+            // 起動オプションと、それ以外の引数(再生するファイル)
+            Globals.s_Options = Utility.AnalysisArgs(args);
+            Globals.s_EtcArgs = (ArrayList)Globals.s_Options["etcArgs"];
+
+            // 二重起動チェック
+            if (Utility.MultipleStartupCheck(ref mutex))
+            {
+                IpcData.InitIpcServer();
+            }
+
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+
+            Utility.InitFile();
+            Application.Run(new MainForm());
+
+            IpcData.CloseChannel();
+            GC.KeepAlive(mutex);
+
+            // 再起動
+            if (Globals.s_Restarting != null)
+            {
+                Process.Start(Application.ExecutablePath, Globals.s_Restarting);
+            }
+        }
+    }
+}

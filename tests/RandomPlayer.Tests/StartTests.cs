@@ -1,0 +1,48 @@
+using System.IO;
+using System.Windows.Forms;
+using RandomPlayer;
+using Xunit;
+
+namespace RandomPlayer.Tests
+{
+    public class StartTests
+    {
+        [Fact]
+        public void FirstStartWritesAssetsAndADefaultConfigThatLoadsBack()
+        {
+            App.FirstStart();
+            string dir = Application.StartupPath;
+            Assert.True(File.Exists(Path.Combine(dir, "SystemConfig.sys")));
+            Assert.True(File.Exists(Path.Combine(dir, "Icon", "Kaeru_02.png")));
+            Assert.Equal(20171020, Globals.s_SystemConfig.m_Version);
+            Assert.Equal(4, Globals.s_Config.m_Playlists.Length);
+
+            Globals.s_Config.m_SelectedPlaylist = 2;
+            Assert.True(Config.WriteUserConfig(Globals.s_Config));
+            Assert.True(Utility.InitFile());
+            Assert.Equal(2, Globals.s_Config.m_SelectedPlaylist);
+            Assert.Equal("rs_Playlist2_Title", Globals.s_Config.m_Playlists[2].m_PlaylistName);
+        }
+
+        [Fact]
+        public void MainWindowOpensItsPagesAndSavesOnClose()
+        {
+            App.FirstStart();
+            var form = new MainForm();
+            form.Show();
+            Application.DoEvents();
+            // three playlists and the add button
+            Assert.Equal(4, System.Array.FindAll(Globals.s_AddControls.m_MenuButtons, b => b != null).Length);
+            Assert.Equal((int)Globals.Page.Start, Globals.s_Page);
+
+            form.PageMove((int)Globals.Page.HotKey, -1);
+            Assert.Equal(36, App.Field<DataGridView>(form, "ui_Commands").RowCount);
+            form.PageMove((int)Globals.Page.Tab1, 3);
+            Assert.Equal("Chroma key", App.Field<TextBox>(form, "ui_Tab1_Title").Text);
+
+            form.Close();
+            var saved = (Config)Config.ReadConfig(Utility.GetCurrentPath("User.config"), typeof(Config));
+            Assert.Equal(3, saved.m_SelectedPlaylist);
+        }
+    }
+}
