@@ -27,6 +27,32 @@ namespace RandomPlayer.Tests
             Assert.True(Utility.InitFile());
         }
 
+        /// <summary>
+        /// Runs an action that shows modal message boxes and closes each of them from a timer on
+        /// the UI thread; returns how many were closed.
+        /// </summary>
+        public static int ClosingMessageBoxes(System.Action action)
+        {
+            int closed = 0;
+            using (var timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form form in new System.Collections.ArrayList(Application.OpenForms))
+                    {
+                        if (form.GetType().Name.Contains("MessageBox"))
+                        {
+                            form.Close();
+                            closed++;
+                        }
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return closed;
+        }
+
         /// <summary>A designer field of the form.</summary>
         public static T Field<T>(object owner, string name)
         {
