@@ -28,14 +28,6 @@ namespace std
     }
 }
 
-namespace DirectX9
-{
-    /// <summary>Stand-in for the DirectX 9 interop namespace; nothing in it is called.</summary>
-    internal static class Placeholder
-    {
-    }
-}
-
 /// <summary>Stand-in for Direct2D's rectangle of four floats.</summary>
 public struct D2D_RECT_F
 {

@@ -1,23 +1,425 @@
 using System;
+using System.Collections;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
 
 namespace RandomPlayer
 {
   public partial class Conversion
   {
+    private const int StatePause = 0x10;       // 一時停止
+    private const int StateNoTimeline = 0x800; // 静止画(タイムラインなし)
+    private const int FrameInterval = 400;     // 表示フレームの更新間隔(ms)
+
+    private volatile bool m_Closed;
+
+    /// <summary>
+    /// 現在のプレイリストの再生を始める(ファイルリスト、キャンバス、タイル、レイアウト)
+    /// </summary>
+    public unsafe Conversion()
+    {
+      Globals.s_Conv = this;
+      Playlist playlist = Globals.s_CurrentPlaylist;
+      m_Stopwatch = Stopwatch.StartNew();
+
+      // ファイルリスト
+      m_Files = new ArrayList();
+      if (playlist.m_PlayTerget == (int)Globals.PlayTerget.Folder)
+      {
+        foreach (FolderParam folder in playlist.folders ?? new FolderParam[0])
+        {
+          if (folder != null && folder.select)
+          {
+            ArrayList files = new ArrayList();
+            GetAllFiles(folder.path, "*.*", files, folder.sub);
+            files.Sort();
+            foreach (string file in files)
+            {
+              if (Utility.CheckFile(file))
+              {
+                m_Files.Add(file);
+              }
+            }
+          }
+        }
+      }
+      else
+      {
+        // 選択したファイルを順序どおりに
+        foreach (FolderParam file in (playlist.files ?? new FolderParam[0]).Where(f => f != null && f.select).OrderBy(f => f.order))
+        {
+          if (Utility.CheckFile(file.path))
+          {
+            m_Files.Add(file.path);
+          }
+        }
+      }
+
+      // 動画数
+      if (playlist.m_Style == (int)Globals.Style.Nomal)
+      {
+        m_VideoLength = 1;
+      }
+      else if (playlist.m_Style == (int)Globals.Style.Split)
+      {
+        m_VideoLength = playlist.m_VideoLength + 2;
+      }
+      else
+      {
+        m_VideoLength = 2;
+      }
+      if (playlist.m_SplitVid >= m_VideoLength)
+      {
+        playlist.m_SplitVid = 0;
+      }
+
+      // タイル
+      m_VideoParams = new VideoParam[m_VideoLength];
+      for (int i = 0; i < m_VideoLength; i++)
+      {
+        VideoParam videoParam = new VideoParam();
+        videoParam.vId = i;
+        videoParam.videoLength = m_VideoLength;
+        videoParam.parent = this;
+        videoParam.CS1_SeekTime = -1;
+        videoParam.soundComponent = Compositing.MixComponent.Create();
+        videoParam.videoControl = new VideoControl(i, m_VideoLength == 1, m_VideoLength);
+        m_VideoParams[i] = videoParam;
+      }
+      if (m_VideoLength == 1)
+      {
+        m_AllVideoControl = m_VideoParams[0].videoControl;
+        m_ActiveVid = 0;
+      }
+      else
+      {
+        m_AllVideoControl = new VideoControl(-1, true, m_VideoLength);
+        m_ActiveVid = -1;
+      }
+      m_MainVideoControl = m_AllVideoControl;
+
+      // キャンバス(コントロールバーの後ろ)
+      Globals.s_Canvas = new PictureBox
+      {
+        BackColor = Color.Black,
+        Location = new Point(0, 0),
+        Size = Globals.s_MainForm.ClientSize,
+        Margin = new Padding(0),
+        TabStop = false
+      };
+      Globals.s_CanvasSizeX = Globals.s_Canvas.Width;
+      Globals.s_CanvasSizeY = Globals.s_Canvas.Height;
+      Globals.s_Canvas.MouseEnter += Canvas_MouseEnter;
+      Globals.s_Canvas.Paint += Canvas_Paint;
+      Globals.s_MainForm.Controls.Add(Globals.s_Canvas);
+      Globals.s_MainForm.InitChildIndex();
+
+      InitMemoryVideoParam();
+
+      // 最初のファイル
+      if (playlist.m_Randam)
+      {
+        SetFilesShuffle(-1);
+      }
+      else
+      {
+        SetFilesOrder(0);
+      }
+
+      ResetSize();
+      Globals.s_AddControls.UpdateTopControlPanel();
+      Globals.s_Canvas.Visible = true;
+      m_MainVideoControl.ButtonUpdate();
+
+      for (int i = 0; i < m_VideoLength; i++)
+      {
+        m_VideoParams[i].loadThread = new Thread(new ParameterizedThreadStart(VideoProcess));
+        m_VideoParams[i].loadThread.IsBackground = true;
+        m_VideoParams[i].loadThread.Start(m_VideoParams[i]);
+      }
+    }
+
     public void SetMemoryVideoParam(int vId)
     {
     }
 
+    /// <summary>
+    /// スタイルと分割モードでタイルを並べ直し、分割バーと全体のコントロールを置く
+    /// </summary>
     public void ResetSize()
     {
+      Playlist playlist = Globals.s_CurrentPlaylist;
+      Globals.s_Canvas.Size = Globals.s_MainForm.ClientSize;
+      Globals.s_CanvasSizeX = Globals.s_Canvas.Width;
+      Globals.s_CanvasSizeY = Globals.s_Canvas.Height;
+
+      bool split = false;
+      if (playlist.m_Style == StyleMain)
+      {
+        NoSplit();
+      }
+      else if (m_VideoLength == 1 || playlist.m_SplitMode == SC_SPLIT_MODE.NORMAL)
+      {
+        SplitNormal();
+      }
+      else if (playlist.m_SplitMode == SC_SPLIT_MODE.HORIZONTAL_UP || playlist.m_SplitMode == SC_SPLIT_MODE.HORIZONTAL_UNDER)
+      {
+        SplitHorizontal(playlist.m_SplitVid);
+        split = true;
+      }
+      else
+      {
+        SplitVertical(playlist.m_SplitVid);
+        split = true;
+      }
+
+      if (split)
+      {
+        Globals.s_AddControls.RepaintSplitControl(true, 0, 0);
+      }
+      Globals.s_AddControls.m_SplitControl.Visible = split;
+
+      // 全体のコントロール
+      if (m_AllVideoControl.m_Id == -1)
+      {
+        m_AllVideoControl.m_State |= StateLeftEdge;
+        m_AllVideoControl.SetLocation(0, 0, Globals.s_CanvasSizeY, Globals.s_CanvasSizeX);
+      }
+      Globals.s_MainForm.SetVideoControlVisible(true);
+      Globals.s_Canvas.Invalidate();
     }
 
+    /// <summary>
+    /// 1:一時停止 0:再生 -1:切り替え
+    /// </summary>
     public void Pause(int vId, int pause)
     {
+      VideoControl videoControl = m_VideoParams[vId].videoControl;
+      if (pause == -1)
+      {
+        pause = (videoControl.m_State & StatePause) != 0 ? 0 : 1;
+      }
+      if (pause == 1)
+      {
+        videoControl.AddState(StatePause);
+      }
+      else
+      {
+        videoControl.DeleteState(StatePause);
+      }
     }
 
-    public void Close()
+    public unsafe void Close()
     {
+      if (m_Closed)
+      {
+        return;
+      }
+      m_Closed = true;
+      Globals.s_AddControls.AddControlsHidden();
+      for (int i = 0; i < m_VideoLength; i++)
+      {
+        m_VideoParams[i].videoControl.Close();
+        Compositing.MixComponent.Release(m_VideoParams[i].soundComponent);
+        m_VideoParams[i].soundComponent = null;
+      }
+      if (m_AllVideoControl.m_Id == -1)
+      {
+        m_AllVideoControl.Close();
+      }
+      if (Globals.s_Canvas != null)
+      {
+        Globals.s_MainForm.Controls.Remove(Globals.s_Canvas);
+        Globals.s_Canvas.Dispose();
+        Globals.s_Canvas = null;
+      }
+      DirectX9.Renderer.Clear();
+      Utility.CursorShow();
+    }
+
+    /// <summary>
+    /// タイマー処理から: コントロールバーの時間とファイル名、キャンバスの描き直し
+    /// </summary>
+    public void UpdateControls()
+    {
+      for (int i = 0; i < m_VideoLength; i++)
+      {
+        VideoParam videoParam = m_VideoParams[i];
+        VideoControl videoControl = videoParam.videoControl;
+        if (videoParam.CS1_SorceSecond > 0)
+        {
+          videoControl.m_SeekBarRate = Math.Min(1.0, videoParam.CS1_PosTime / (videoParam.CS1_SorceSecond * 1000.0));
+          videoControl.m_Time1.Text = Utility.GetTimeString(videoParam.CS1_PosTime / 1000);
+          videoControl.m_Time2.Text = " / " + Utility.GetTimeString(videoParam.CS1_SorceSecond);
+        }
+        else
+        {
+          videoControl.m_SeekBarRate = -1;
+          videoControl.m_Time1.Text = "";
+          videoControl.m_Time2.Text = "";
+        }
+        if (Globals.s_CurrentPlaylist.m_Style != StyleMain)
+        {
+          videoControl.m_Label2.Text = videoParam.filePath == null ? "" : Path.GetFileName(videoParam.filePath);
+        }
+        videoControl.m_SeekBar.Invalidate();
+      }
+      Globals.s_Canvas.Invalidate();
+    }
+
+    private void Canvas_Paint(object sender, PaintEventArgs e)
+    {
+      // 後ろのタイルから描いて、0番(メイン)を前に
+      for (int i = m_VideoLength - 1; i >= 0; i--)
+      {
+        VideoParam videoParam = m_VideoParams[i];
+        DirectX9.Renderer.Draw(e.Graphics, i, new Rectangle(videoParam.X, videoParam.Y, videoParam.CS1_width, videoParam.CS1_height));
+      }
+    }
+
+    /// <summary>
+    /// タイルごとのスレッド: ファイルを開き、再生時間を進め、表示フレームを読む
+    /// </summary>
+    private void VideoProcess(object param)
+    {
+      VideoParam videoParam = (VideoParam)param;
+      cv.VideoCapture capture = null;
+      long last = m_Stopwatch.ElapsedMilliseconds;
+      long lastFrame = long.MinValue;
+      while (!m_Closed)
+      {
+        try
+        {
+          long now = m_Stopwatch.ElapsedMilliseconds;
+          long elapsed = now - last;
+          last = now;
+          bool frame = false;
+
+          if (videoParam.CS1_FileChange == 1)
+          {
+            videoParam.CS1_FileChange = 0;
+            capture = OpenFile(videoParam);
+            frame = true;
+          }
+          if (capture != null)
+          {
+            if (videoParam.CS1_SeekTime >= 0)
+            {
+              videoParam.CS1_PosTime = Math.Min(videoParam.CS1_SeekTime, (int)(capture.Seconds * 1000));
+              videoParam.CS1_SeekTime = -1;
+              frame = true;
+            }
+            else if ((videoParam.videoControl.m_State & StatePause) == 0)
+            {
+              videoParam.CS1_PosTime += (int)elapsed;
+              frame |= now - lastFrame >= FrameInterval;
+            }
+            videoParam.CS1_PosFrame = (int)(videoParam.CS1_PosTime * capture.Fps / 1000);
+
+            // 終わりまで再生したら次のファイル
+            if (videoParam.CS1_PosTime >= capture.Seconds * 1000)
+            {
+              capture = null;
+              NextFile(videoParam);
+            }
+            else if (frame && videoParam.CS1_width > 0 && videoParam.CS1_height > 0)
+            {
+              lastFrame = now;
+              int width, height;
+              double scale = Utility.CalcScale(capture.Width, capture.Height, videoParam.CS1_width, videoParam.CS1_height);
+              width = Math.Max(2, (int)(capture.Width * scale));
+              height = Math.Max(2, (int)(capture.Height * scale));
+              videoParam.CS1_OutWidth = width;
+              videoParam.CS1_OutHeight = height;
+              Bitmap bitmap = capture.Read(videoParam.CS1_PosTime / 1000.0, width, height);
+              if (bitmap != null)
+              {
+                DirectX9.Renderer.SetFrame(videoParam.vId, bitmap);
+              }
+            }
+          }
+        }
+        catch (Exception e)
+        {
+          // 終了中(キャンバスや制御バーが破棄された後)の呼び出し
+          Debug.WriteLine("VideoProcess:{0}", e.Message);
+        }
+        Thread.Sleep(40);
+      }
+    }
+
+    /// <summary>
+    /// タイルのファイルを開く。動画ならそのキャプチャ、静止画・失敗ならnull
+    /// </summary>
+    private cv.VideoCapture OpenFile(VideoParam videoParam)
+    {
+      if (m_Files.Count == 0 || videoParam.CS1_FileIndex < 0)
+      {
+        return null;
+      }
+      string file = (string)m_Files[videoParam.CS1_FileIndex];
+      videoParam.filePath = file;
+      videoParam.CS1_PosTime = 0;
+      videoParam.CS1_SorceSecond = 0;
+      DirectX9.Renderer.SetFrame(videoParam.vId, null);
+
+      if (Globals.s_ExtensionImage[Path.GetExtension(file).ToLower()] != null)
+      {
+        Bitmap bitmap = Utility.GetBitmap(file);
+        if (bitmap != null)
+        {
+          videoParam.CS1_FileType = 2;
+          videoParam.CS1_sorceWidth = bitmap.Width;
+          videoParam.CS1_sorceHeight = bitmap.Height;
+          DirectX9.Renderer.SetFrame(videoParam.vId, bitmap);
+          MainForm.MainFormProcessInvoke(4, videoParam.vId, StateNoTimeline);
+          return null;
+        }
+      }
+      else
+      {
+        cv.VideoCapture capture = new cv.VideoCapture(file);
+        if (capture.IsOpened)
+        {
+          videoParam.CS1_FileType = 1;
+          videoParam.CS1_sorceWidth = capture.Width;
+          videoParam.CS1_sorceHeight = capture.Height;
+          videoParam.CS1_SorceFPS = capture.Fps;
+          videoParam.CS1_frameWait = capture.Fps > 0 ? (int)(1000 / capture.Fps) : 0;
+          videoParam.CS1_SorceSecond = Math.Max(1, (int)capture.Seconds);
+          if (videoParam.CS1_SeekTime >= 0)
+          {
+            videoParam.CS1_PosTime = Math.Min(videoParam.CS1_SeekTime, (int)(capture.Seconds * 1000));
+            videoParam.CS1_SeekTime = -1;
+          }
+          return capture;
+        }
+      }
+
+      // 開けないファイルは飛ばす
+      videoParam.ErrorCount++;
+      Thread.Sleep(500);
+      NextFile(videoParam);
+      return null;
+    }
+
+    /// <summary>
+    /// 次のファイルへ(ランダムなら別のファイルをランダムに、そうでなければ順番に)
+    /// </summary>
+    private void NextFile(VideoParam videoParam)
+    {
+      if (Globals.s_CurrentPlaylist.m_Randam)
+      {
+        MainForm.MainFormProcessInvoke(2, videoParam.vId);
+      }
+      else
+      {
+        MainForm.MainFormProcessInvoke(1, 1);
+      }
     }
   }
 }

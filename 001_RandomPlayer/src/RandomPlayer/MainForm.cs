@@ -1449,6 +1449,21 @@ namespace RandomPlayer
         //********************************
         public void MainFormTimerProcess()
         {
+            if (m_InitFlg == 0)
+            {
+                return;
+            }
+            // 再生開始
+            if (m_StartFlg != null)
+            {
+                m_StartFlg = null;
+                Globals.s_Conv = new Conversion();
+            }
+            if (Globals.s_Conv != null)
+            {
+                Globals.s_Conv.UpdateControls();
+                VideoControl.Autohide();
+            }
         }
         //********************************
         //ファイルのドロップ
