@@ -25,6 +25,11 @@ namespace RandomPlayer.Tests
             Globals.s_Options = Utility.AnalysisArgs(new string[0]);
             Globals.s_EtcArgs = (System.Collections.ArrayList)Globals.s_Options["etcArgs"];
             Assert.True(Utility.InitFile());
+            if (s_Form != null)
+            {
+                // the running window keeps its command table, as InitGlobalData made it
+                Globals.s_Config.m_Commands = Command.LoadCommands(Globals.s_Config.m_Commands);
+            }
         }
 
         /// <summary>
@@ -51,6 +56,67 @@ namespace RandomPlayer.Tests
                 action();
             }
             return closed;
+        }
+
+        private static MainForm s_Form;
+
+        /// <summary>
+        /// The one main window of the test run (the add-on panels are built once per process, as
+        /// in the program).
+        /// </summary>
+        public static MainForm Form
+        {
+            get
+            {
+                if (s_Form == null)
+                {
+                    FirstStart();
+                    s_Form = new MainForm();
+                    s_Form.Show();
+                    Application.DoEvents();
+                }
+                return s_Form;
+            }
+        }
+
+        /// <summary>Pumps the UI thread until the condition holds or the time runs out.</summary>
+        public static bool WaitFor(System.Func<bool> condition, int milliseconds = 15000)
+        {
+            var watch = System.Diagnostics.Stopwatch.StartNew();
+            while (!condition())
+            {
+                if (watch.ElapsedMilliseconds > milliseconds)
+                {
+                    return false;
+                }
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return true;
+        }
+
+        /// <summary>A short test video made with ffmpeg.</summary>
+        public static string MakeVideo(string path, int seconds)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            if (!File.Exists(path))
+            {
+                var process = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("ffmpeg",
+                    "-v error -f lavfi -i testsrc=duration=" + seconds + ":size=160x120:rate=10 -pix_fmt yuv420p \"" + path + "\"") { UseShellExecute = false });
+                process.WaitForExit();
+            }
+            return path;
+        }
+
+        /// <summary>Sets the current playlist and starts it the way the Start button does.</summary>
+        public static Conversion Play(Playlist playlist)
+        {
+            MainForm form = Form;
+            Globals.s_CurrentPlaylist = playlist;
+            form.PageMove((int)Globals.Page.Playlist, -1);
+            form.m_StartFlg = "";
+            form.MainFormTimerProcess();
+            return Globals.s_Conv;
         }
 
         /// <summary>A designer field of the form.</summary>

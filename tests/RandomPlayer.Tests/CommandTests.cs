@@ -7,8 +7,7 @@ namespace RandomPlayer.Tests
     {
         public CommandTests()
         {
-            App.FirstStart();
-            Command.s_WorkCommand = new Command();
+            Assert.NotNull(App.Form);
         }
 
         [Fact]

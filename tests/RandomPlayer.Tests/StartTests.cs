@@ -27,20 +27,17 @@ namespace RandomPlayer.Tests
         [Fact]
         public void MainWindowOpensItsPagesAndSavesOnClose()
         {
-            App.FirstStart();
-            var form = new MainForm();
-            form.Show();
-            Application.DoEvents();
+            MainForm form = App.Form;
             // three playlists and the add button
             Assert.Equal(4, System.Array.FindAll(Globals.s_AddControls.m_MenuButtons, b => b != null).Length);
-            Assert.Equal((int)Globals.Page.Start, Globals.s_Page);
 
             form.PageMove((int)Globals.Page.HotKey, -1);
             Assert.Equal(36, App.Field<DataGridView>(form, "ui_Commands").RowCount);
             form.PageMove((int)Globals.Page.Tab1, 3);
             Assert.Equal("Chroma key", App.Field<TextBox>(form, "ui_Tab1_Title").Text);
 
-            form.Close();
+            File.Delete(Utility.GetCurrentPath("User.config"));
+            form.StopAll();
             var saved = (Config)Config.ReadConfig(Utility.GetCurrentPath("User.config"), typeof(Config));
             Assert.Equal(3, saved.m_SelectedPlaylist);
         }
