@@ -229,12 +229,24 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// 最低優先度スレッド
+    /// 最低優先度スレッド: シークバーのサムネイルを作る
     /// </summary>
     internal static void abb(object param)
     {
         while (!s_ThreadEnd)
         {
+            try
+            {
+                if (RandomPlayer.Globals.s_AddControls.MakeThumbnail())
+                {
+                    continue;
+                }
+            }
+            catch (Exception e)
+            {
+                // 再生終了とすれ違った
+                System.Diagnostics.Debug.WriteLine("abb:{0}", e.Message);
+            }
             Sleep(100u);
         }
     }

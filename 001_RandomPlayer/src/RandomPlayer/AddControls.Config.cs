@@ -1,4 +1,6 @@
 using System;
+using System.Collections;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace RandomPlayer
@@ -23,12 +25,132 @@ namespace RandomPlayer
         public void Panel_VisibleChanged(object sender, EventArgs e)
         {
         }
+        /// <summary>サムネイル作成用(最低優先度スレッド)</summary>
+        private cv.VideoCapture m_ThumbnailCapture;
+
+        /// <summary>
+        /// シークバー上のマウス位置の時間を戻し、その前後のサムネイルをバーの上に表示する
+        /// </summary>
         public string ThumbnailShow(int vId, double rate, int top, int left, int width)
         {
-            return null;
+            VideoParam videoParam = Globals.s_Conv.m_VideoParams[vId];
+            if (videoParam.CS1_SorceSecond <= 0 || videoParam.filePath == null)
+            {
+                ThumbnailHidden();
+                return null;
+            }
+            int second = Math.Max(0, Math.Min((int)(rate * videoParam.CS1_SorceSecond), videoParam.CS1_SorceSecond));
+            int interval = Math.Max(1, Globals.s_Config.m_ThumbnailInterval);
+            int last = videoParam.CS1_SorceSecond / interval;
+            int center = second / interval;
+            m_ThumbnailMax = Math.Max(1, Math.Min(width / Globals.s_Config.m_ThumbnailWidth, last + 1));
+            int first = Math.Max(0, Math.Min(center - m_ThumbnailMax / 2, last + 1 - m_ThumbnailMax));
+            m_ThumbnailPosition = first;
+
+            // ファイルごとのサムネイル
+            if (videoParam.thumbnailData == null)
+            {
+                videoParam.thumbnailData = (Hashtable)Globals.s_ThumbnailCache[videoParam.filePath];
+                if (videoParam.thumbnailData == null)
+                {
+                    videoParam.thumbnailData = new Hashtable();
+                    Globals.s_ThumbnailCache[videoParam.filePath] = videoParam.thumbnailData;
+                }
+            }
+            Globals.s_ThumbnailFile = videoParam.filePath;
+            m_ThumbnailVId = vId;
+
+            // シークバーの区切り線(最後は中央のサムネイルの番号)
+            int barWidth = videoParam.videoControl.m_SeekBar.Width;
+            Globals.s_ThumbnailLines.Clear();
+            for (int i = 0; i <= m_ThumbnailMax; i++)
+            {
+                Globals.s_ThumbnailLines.Add(Math.Min((first + i) * interval, videoParam.CS1_SorceSecond) * barWidth / videoParam.CS1_SorceSecond);
+            }
+            Globals.s_ThumbnailLines.Add(center - first);
+
+            int panelWidth = m_ThumbnailMax * Globals.s_Config.m_ThumbnailWidth;
+            m_ThumbnailControl.Size = new Size(panelWidth, Globals.s_Config.m_ThumbnailHeight + 30);
+            m_ThumbnailControl.Left = Math.Max(0, left + (width - panelWidth) / 2);
+            m_ThumbnailControl.Top = top - m_ThumbnailControl.Height;
+            m_ThumbnailControl.Visible = true;
+            m_ThumbnailCanvas.Invalidate();
+            videoParam.videoControl.m_SeekBar.Invalidate();
+            return Utility.GetTimeString(second);
         }
         public void Thumbnail_Paint(object sender, PaintEventArgs e)
         {
+            if (m_ThumbnailVId < 0 || Globals.s_Conv == null || m_ThumbnailVId >= Globals.s_Conv.m_VideoLength)
+            {
+                return;
+            }
+            Hashtable data = Globals.s_Conv.m_VideoParams[m_ThumbnailVId].thumbnailData;
+            int interval = Math.Max(1, Globals.s_Config.m_ThumbnailInterval);
+            int width = Globals.s_Config.m_ThumbnailWidth;
+            int height = Globals.s_Config.m_ThumbnailHeight;
+            int center = (int)Globals.s_ThumbnailLines[Globals.s_ThumbnailLines.Count - 1];
+            e.Graphics.Clear(m_ThumbnailControl.BackColor);
+            for (int i = 0; i < m_ThumbnailMax; i++)
+            {
+                int second = (m_ThumbnailPosition + i) * interval;
+                Bitmap bitmap = data == null ? null : (Bitmap)data[second];
+                Rectangle rectangle = new Rectangle(i * width, 0, width, height);
+                if (bitmap != null)
+                {
+                    e.Graphics.DrawImage(bitmap, rectangle.X + (width - bitmap.Width) / 2, (height - bitmap.Height) / 2, bitmap.Width, bitmap.Height);
+                }
+                else if (m_ThumbnailLording != null)
+                {
+                    // 作成待ち
+                    e.Graphics.DrawImage(m_ThumbnailLording, rectangle.X + (width - m_ThumbnailLording.Width) / 2, (height - m_ThumbnailLording.Height) / 2);
+                }
+                e.Graphics.DrawRectangle(i == center ? m_ThumbnailPenCenter : m_ThumbnailPenSide, rectangle.X, 0, width - 1, height - 1);
+                e.Graphics.DrawString(Utility.GetTimeString(second), m_ThumbnailFont, Brushes.White, rectangle.X + 4, height + 4);
+            }
+        }
+
+        /// <summary>
+        /// 表示中のサムネイルでまだないものを一枚作る(最低優先度スレッドから)。作ったらtrue
+        /// </summary>
+        public bool MakeThumbnail()
+        {
+            Conversion conv = Globals.s_Conv;
+            int vId = m_ThumbnailVId;
+            if (conv == null || vId < 0 || vId >= conv.m_VideoLength)
+            {
+                return false;
+            }
+            VideoParam videoParam = conv.m_VideoParams[vId];
+            Hashtable data = videoParam.thumbnailData;
+            string file = videoParam.filePath;
+            if (data == null || file == null)
+            {
+                return false;
+            }
+            int interval = Math.Max(1, Globals.s_Config.m_ThumbnailInterval);
+            for (int i = 0; i < m_ThumbnailMax; i++)
+            {
+                int second = (m_ThumbnailPosition + i) * interval;
+                if (second <= videoParam.CS1_SorceSecond && !data.ContainsKey(second))
+                {
+                    if (m_ThumbnailCapture == null || !m_ThumbnailCapture.File.Equals(file))
+                    {
+                        m_ThumbnailCapture = new cv.VideoCapture(file);
+                    }
+                    Bitmap bitmap = null;
+                    if (m_ThumbnailCapture.IsOpened)
+                    {
+                        double scale = Utility.CalcScale(m_ThumbnailCapture.Width, m_ThumbnailCapture.Height, Globals.s_Config.m_ThumbnailWidth, Globals.s_Config.m_ThumbnailHeight);
+                        bitmap = m_ThumbnailCapture.Read(Math.Min(second, m_ThumbnailCapture.Seconds - 0.1), (int)(m_ThumbnailCapture.Width * scale), (int)(m_ThumbnailCapture.Height * scale));
+                    }
+                    lock (data)
+                    {
+                        data[second] = bitmap;
+                    }
+                    return true;
+                }
+            }
+            return false;
         }
     }
 }

@@ -268,6 +268,10 @@ namespace RandomPlayer
         }
         videoControl.m_SeekBar.Invalidate();
       }
+      if (Globals.s_AddControls.m_ThumbnailControl.Visible)
+      {
+        Globals.s_AddControls.m_ThumbnailCanvas.Invalidate();
+      }
       Globals.s_Canvas.Invalidate();
     }
 
