@@ -9,21 +9,75 @@ namespace RandomPlayer
     {
         public void SetTrackBarValueF(int vId, int index, int value)
         {
+            Globals.s_CurrentPlaylist.m_MVP[vId].m_FilterTrackBar[index] = value;
+            Globals.s_Conv.SetMemoryVideoParam(vId);
         }
+        /// <summary>
+        /// フィルター(Tag 0)と色テンプレート(Tag 1)のコンボ。パネル表示中の選択だけを反映する
+        /// </summary>
         public void ConfigSelect_SelectedIndexChanged(object sender, EventArgs e)
         {
+            var comboBox = (ComboBox)sender;
+            if (m_ConfigControl == null || !m_ConfigControl.Visible || !(comboBox.SelectedValue is int))
+            {
+                return;
+            }
+            if ((int)comboBox.Tag == 0)
+            {
+                SetFilterType((int)comboBox.SelectedValue);
+            }
+            else
+            {
+                SetColorTemplate((int)comboBox.SelectedValue);
+            }
         }
+        /// <summary>
+        /// 色テンプレートの編集: 名前欄と保存・削除を、編集・追加の代わりに出す
+        /// </summary>
         public void EditColorTemplate(bool edit)
         {
+            if (edit)
+            {
+                m_ConfigName.Text = m_ConfigColorSelect.Text;
+            }
+            m_ConfigName.Visible = edit;
+            m_ConfigSave.Visible = edit;
+            m_ConfigDelete.Visible = edit;
+            m_ConfigAdd.Visible = !edit;
+            m_ConfigEdit.Visible = !edit && m_ConfigColorSelect.SelectedValue is int && (int)m_ConfigColorSelect.SelectedValue >= 6;
         }
+        /// <summary>
+        /// 透過色を色の選択ダイアログで選ぶ
+        /// </summary>
         public void ColorDlg()
         {
+            int vId = (Int32)m_ConfigControl.Tag;
+            MemoryVideoParam param = Globals.s_CurrentPlaylist.m_MVP[vId];
+            Color color = Utility.SelectColor(param.m_FilterTransmissionR * 255, param.m_FilterTransmissionG * 255, param.m_FilterTransmissionB * 255, 255);
+            m_ConfigColorDlg.BackColor = color;
+            m_ConfigColorSpuit.BackColor = color;
+            param.m_FilterTransmissionR = color.R / 255F;
+            param.m_FilterTransmissionG = color.G / 255F;
+            param.m_FilterTransmissionB = color.B / 255F;
+            param.m_FilterTransmissionARGB = unchecked((int)0xF8000000) | color.R << 16 | color.G << 8 | color.B;
+            Globals.s_Conv.SetMemoryVideoParam(vId);
         }
         public void ConfigControl_OnScroll(object sender, ScrollEventArgs e)
         {
+            // スクロール後の色スライダーを描き直す
+            ((Control)sender).Invalidate(true);
         }
         public void Panel_VisibleChanged(object sender, EventArgs e)
         {
+            if (m_ConfigControl.Visible)
+            {
+                m_ConfigControl.BringToFront();
+            }
+            else if (m_ConfigName != null)
+            {
+                // 閉じたら色テンプレートの編集をやめる
+                EditColorTemplate(false);
+            }
         }
         /// <summary>サムネイル作成用(最低優先度スレッド)</summary>
         private cv.VideoCapture m_ThumbnailCapture;

@@ -143,8 +143,52 @@ namespace RandomPlayer
       }
     }
 
+    /// <summary>
+    /// タイルの記憶設定(フィルター、スライダー、色属性、音量)をそのタイルの作業用設定に反映する
+    /// </summary>
     public void SetMemoryVideoParam(int vId)
     {
+      VideoParam videoParam = m_VideoParams[vId];
+      MemoryVideoParam memoryParam = Globals.s_CurrentPlaylist.m_MVP[vId];
+      MemoryVideoParam.Init(vId, memoryParam);
+      videoParam.MemoryParam = memoryParam;
+      memoryParam.UpdateHsv(5f);
+
+      // 選んだフィルターの作業用コピーに、スライダーの値を入れる
+      FilterConfig filter = Globals.s_SystemConfig.m_FilterConfigs[memoryParam.GetFilterConfigIndex()];
+      FilterConfig work = new FilterConfig();
+      filter.Copy(work, 11004);
+      work.m_FilterName = filter.m_FilterName;
+      if (filter.m_VariableMethods != null)
+      {
+        for (int i = 0; i < filter.m_VariableMethods.Length; i++)
+        {
+          FilterMethod variable = filter.m_VariableMethods[i];
+          if (variable.threadId < work.m_Methods.Length)
+          {
+            SystemConfig.SetFilterVariable(work.m_Methods[variable.threadId], variable, memoryParam.m_FilterTrackBar[i]);
+          }
+        }
+      }
+
+      // 色属性のメソッド
+      FilterConfig colors = new FilterConfig();
+      new FilterConfig { m_Methods = Globals.s_SystemConfig.m_VariableMethodsC }.Copy(colors, 11004);
+      for (int i = 0; i < colors.m_Methods.Length; i++)
+      {
+        SystemConfig.SetFilterVariable(colors.m_Methods[i], Globals.s_SystemConfig.m_VariableMethodsC[i], memoryParam.m_FilterTrackBarC[i]);
+      }
+      work.m_VariableMethods = colors.m_Methods;
+      videoParam.CS1_FilterConfig = work;
+
+      // 各スレッドに設定の読み直しを知らせる
+      videoParam.CS1_ForMatchMVPFlg = 1;
+      videoParam.CS1_ForLoadMVPFlg = 1;
+      videoParam.CS1_ForResizeMVPFlg = 1;
+      videoParam.CS1_ForFilterMVPFlg = 1;
+
+      // 音量
+      Module1.ApplyVideoMute(vId, memoryParam.m_SoundMute);
     }
 
     /// <summary>
@@ -409,6 +453,38 @@ namespace RandomPlayer
       Thread.Sleep(500);
       NextFile(videoParam);
       return null;
+    }
+
+    /// <summary>
+    /// タイルのファイルをリストから外し(移動・削除の後)、そのタイルは次のファイルへ
+    /// </summary>
+    public void RemoveFile(int vId)
+    {
+      int index = m_VideoParams[vId].CS1_FileIndex;
+      if (index < 0 || index >= m_Files.Count)
+      {
+        return;
+      }
+      m_Files.RemoveAt(index);
+      for (int i = 0; i < m_VideoLength; i++)
+      {
+        VideoParam videoParam = m_VideoParams[i];
+        if (videoParam.CS1_FileIndex > index)
+        {
+          videoParam.CS1_FileIndex--;
+        }
+        else if (videoParam.CS1_FileIndex == index)
+        {
+          if (Globals.s_CurrentPlaylist.m_Randam)
+          {
+            SetFilesShuffle(i);
+          }
+          else
+          {
+            InitFileParam(videoParam);
+          }
+        }
+      }
     }
 
     /// <summary>

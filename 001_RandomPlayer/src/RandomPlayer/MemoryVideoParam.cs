@@ -157,7 +157,51 @@ namespace RandomPlayer {
 		}
 
 
+		/// <summary>
+		/// Sets the HSV bounds (OpenCV scale: H 0-180, S and V 0-255) around the transmission
+		/// colour, each channel widened by range. Pure blue with range 5 gives (115,250,250) to
+		/// (125,255,255).
+		/// </summary>
 		public void UpdateHsv(float range) {
+			double	r = this.m_FilterTransmissionR,
+					g = this.m_FilterTransmissionG,
+					b = this.m_FilterTransmissionB;
+			double	max = Math.Max(r, Math.Max(g, b)),
+					min = Math.Min(r, Math.Min(g, b));
+			double	h = 0.0;
+
+			if (max > min) {
+				if (max == r) {
+					h = 60.0 * (g - b) / (max - min);
+				}
+				else if (max == g) {
+					h = 60.0 * (b - r) / (max - min) + 120.0;
+				}
+				else {
+					h = 60.0 * (r - g) / (max - min) + 240.0;
+				}
+				if (h < 0.0) {
+					h += 360.0;
+				}
+			}
+			h /= 2.0;
+			double	s = (max > 0.0) ? (max - min) / max * 255.0 : 0.0;
+			double	v = max * 255.0;
+
+			if (this.m_FilterLower == null) {
+				this.m_FilterLower = (cv.Scalar*)System.Runtime.InteropServices.Marshal.AllocHGlobal(sizeof(cv.Scalar));
+			}
+			if (this.m_FilterUpper == null) {
+				this.m_FilterUpper = (cv.Scalar*)System.Runtime.InteropServices.Marshal.AllocHGlobal(sizeof(cv.Scalar));
+			}
+			this.m_FilterLower->v0 = Math.Max(h - range, 0.0);
+			this.m_FilterLower->v1 = Math.Max(s - range, 0.0);
+			this.m_FilterLower->v2 = Math.Max(v - range, 0.0);
+			this.m_FilterLower->v3 = 0.0;
+			this.m_FilterUpper->v0 = Math.Min(h + range, 180.0);
+			this.m_FilterUpper->v1 = Math.Min(s + range, 255.0);
+			this.m_FilterUpper->v2 = Math.Min(v + range, 255.0);
+			this.m_FilterUpper->v3 = 0.0;
 		}
 
 		protected virtual void Dispose(bool disposing) {

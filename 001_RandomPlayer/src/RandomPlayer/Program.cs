@@ -21,6 +21,11 @@ namespace RandomPlayer
             // 起動オプションと、それ以外の引数(再生するファイル)
             Globals.s_Options = Utility.AnalysisArgs(args);
             Globals.s_EtcArgs = (ArrayList)Globals.s_Options["etcArgs"];
+            // 開発用(フィルター設定画面)
+            if (Globals.s_Options["-DEBUG"] != null)
+            {
+                Globals.s_Debug = 1;
+            }
 
             // 二重起動チェック
             if (Utility.MultipleStartupCheck(ref mutex))
