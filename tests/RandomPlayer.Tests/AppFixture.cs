@@ -74,6 +74,8 @@ namespace RandomPlayer.Tests
                     s_Form = new MainForm();
                     s_Form.Show();
                     Application.DoEvents();
+                    // the tests run the timer process themselves
+                    Module1.s_ThreadEnd = true;
                 }
                 return s_Form;
             }
@@ -112,8 +114,8 @@ namespace RandomPlayer.Tests
         public static Conversion Play(Playlist playlist)
         {
             MainForm form = Form;
-            Globals.s_CurrentPlaylist = playlist;
             form.PageMove((int)Globals.Page.Playlist, -1);
+            Globals.s_CurrentPlaylist = playlist;
             form.m_StartFlg = "";
             form.MainFormTimerProcess();
             return Globals.s_Conv;

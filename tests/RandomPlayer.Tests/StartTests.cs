@@ -22,6 +22,7 @@ namespace RandomPlayer.Tests
             Assert.True(Utility.InitFile());
             Assert.Equal(2, Globals.s_Config.m_SelectedPlaylist);
             Assert.Equal("rs_Playlist2_Title", Globals.s_Config.m_Playlists[2].m_PlaylistName);
+            App.FirstStart();
         }
 
         [Fact]

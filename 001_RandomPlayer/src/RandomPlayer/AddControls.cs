@@ -1545,7 +1545,10 @@ namespace RandomPlayer
                 Font = new Font("MS UI Gothic", 14),
                 ValueMember = "Value",
                 DisplayMember = "Display",
-                DropDownStyle = ComboBoxStyle.DropDownList
+                DropDownStyle = ComboBoxStyle.DropDownList,
+                // Its own context binds the DataSource at once (Mono does not bind it when the
+                // combo is added to the form later).
+                BindingContext = new BindingContext()
             };
             comboBox.SelectedIndexChanged += ConfigSelect_SelectedIndexChanged;
             return comboBox;

@@ -424,7 +424,7 @@ namespace RandomPlayer
           videoParam.CS1_sorceWidth = bitmap.Width;
           videoParam.CS1_sorceHeight = bitmap.Height;
           DirectX9.Renderer.SetFrame(videoParam.vId, bitmap);
-          MainForm.MainFormProcessInvoke(4, videoParam.vId, StateNoTimeline);
+          Request(4, videoParam.vId, StateNoTimeline);
           return null;
         }
       }
@@ -453,6 +453,20 @@ namespace RandomPlayer
       Thread.Sleep(500);
       NextFile(videoParam);
       return null;
+    }
+
+    /// <summary>
+    /// タイルのスレッドからの MainFormProcess の依頼。再生が終わった(別の再生に替わった)後は捨てる
+    /// </summary>
+    private void Request(int no, params int[] args)
+    {
+      Globals.s_MainForm.BeginInvoke((MethodInvoker)delegate
+      {
+        if (Globals.s_Conv == this && !m_Closed)
+        {
+          Globals.s_MainForm.MainFormProcess(no, args);
+        }
+      });
     }
 
     /// <summary>
@@ -494,11 +508,11 @@ namespace RandomPlayer
     {
       if (Globals.s_CurrentPlaylist.m_Randam)
       {
-        MainForm.MainFormProcessInvoke(2, videoParam.vId);
+        Request(2, videoParam.vId);
       }
       else
       {
-        MainForm.MainFormProcessInvoke(1, 1);
+        Request(1, 1);
       }
     }
   }
