@@ -1459,6 +1459,32 @@ namespace RandomPlayer
                 m_StartFlg = null;
                 Globals.s_Conv = new Conversion();
             }
+            // 外から渡されたファイル(起動時の引数、ドロップ、二重起動から)
+            ArrayList files = null;
+            if (Globals.s_EtcArgs.Count > 0)
+            {
+                files = Globals.s_EtcArgs;
+                Globals.s_EtcArgs = new ArrayList();
+            }
+            else if (m_DropData != null)
+            {
+                files = m_DropData;
+                m_DropData = null;
+            }
+            else if (Globals.s_IpcData != null && Globals.s_IpcData.m_ArgsAddCount > 0)
+            {
+                files = Globals.s_IpcData.m_Args;
+                Globals.s_IpcData.ClearArgs();
+                if (WindowState == FormWindowState.Minimized)
+                {
+                    WindowState = FormWindowState.Normal;
+                }
+                Activate();
+            }
+            if (files != null)
+            {
+                PlayFiles(files);
+            }
             if (Globals.s_Conv != null)
             {
                 Globals.s_Conv.UpdateControls();
@@ -1470,6 +1496,43 @@ namespace RandomPlayer
         //********************************
         public void Form_DragDrop(object sender, DragEventArgs e)
         {
+            if (e.Data.GetDataPresent(DataFormats.FileDrop, false))
+            {
+                m_DropData = new ArrayList((string[])e.Data.GetData(DataFormats.FileDrop, false));
+            }
+        }
+        //********************************
+        //ファイルを再生(プレイリスト0で、一つの動画に一ファイルずつ)
+        //********************************
+        public void PlayFiles(ArrayList files)
+        {
+            ArrayList existing = new ArrayList();
+            foreach (string file in files)
+            {
+                // 存在しないパスは飛ばす
+                if (File.Exists(file))
+                {
+                    existing.Add(file);
+                }
+            }
+            if (existing.Count == 0)
+            {
+                return;
+            }
+            PageMove((int)Globals.Page.Playlist, -1);
+            Globals.s_CurrentPlaylist = Globals.s_Config.m_Playlists[0];
+            Globals.s_Conv = new Conversion();
+            for (int i = 0; i < Globals.s_Conv.m_VideoLength; i++)
+            {
+                if (i < existing.Count)
+                {
+                    Globals.s_Conv.SetFile(i, (string)existing[i]);
+                }
+                else if (Globals.s_CurrentPlaylist.m_Randam)
+                {
+                    Globals.s_Conv.SetFilesShuffle(i);
+                }
+            }
         }
         //********************************
         //ファイルのセルボタンが押されたときの処理

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Diagnostics;
+using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -27,10 +28,32 @@ namespace RandomPlayer
                 Globals.s_Debug = 1;
             }
 
-            // 二重起動チェック
-            if (Utility.MultipleStartupCheck(ref mutex))
+            // 他のプロセスに渡せるよう、ファイルは絶対パスにする
+            for (int i = 0; i < Globals.s_EtcArgs.Count; i++)
             {
-                IpcData.InitIpcServer();
+                Globals.s_EtcArgs[i] = Path.GetFullPath((string)Globals.s_EtcArgs[i]);
+            }
+
+            // 二重起動チェック: 先に起動しているプレイヤー(サーバーのチャンネルを持つ)にファイルを渡して終わる
+            bool first = Utility.MultipleStartupCheck(ref mutex);
+            if (first)
+            {
+                try
+                {
+                    IpcData.InitIpcServer();
+                }
+                catch (Exception e)
+                {
+                    Debug.WriteLine("Main:{0}", e.Message);
+                    first = false;
+                }
+            }
+            if (!first)
+            {
+                IpcData.InitIpcClient();
+                Globals.s_IpcData.AddArgs(Globals.s_EtcArgs);
+                IpcData.CloseChannel();
+                return;
             }
 
             Application.EnableVisualStyles();
