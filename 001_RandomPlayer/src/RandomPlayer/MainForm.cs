@@ -255,7 +255,7 @@ namespace RandomPlayer
                 //指定されたファイルを再生
                 PageMove((int)Globals.Page.Playlist, -1);
             }
-            else if (Globals.s_Config.m_Startup)
+            else if (Globals.s_Config.m_Startup && Globals.s_Options["-P"] == null)
             {
                 //導入前かつ起動時確認
                 PageMove((int)Globals.Page.Start, -1);
@@ -1431,6 +1431,12 @@ namespace RandomPlayer
         //********************************
         public void StopAll()
         {
+            // Application.Exit disposes the form twice under Mono; the second time the grids are
+            // already empty.
+            if (IsDisposed)
+            {
+                return;
+            }
             Module1.s_ThreadEnd = true;
             if (Globals.s_Conv != null)
             {
@@ -1539,6 +1545,48 @@ namespace RandomPlayer
         //********************************
         public void ui_Files_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
+            int i;
+
+            i = ui_Files.RowCount - 1;
+            if (e.RowIndex != -1)
+            {
+                if (e.ColumnIndex == (int)ui_Files.Columns.IndexOf(dataGridViewButtonColumn1))
+                {
+                    if ((ui_Files.Rows[e.RowIndex].IsNewRow == false) &&
+                        (ui_Files.Rows[e.RowIndex].Cells[1].Value != null) &&
+                        (ui_Files.Rows[e.RowIndex].Cells[1].Value.Equals("") == false))
+                    {
+                        ui_OpenFileDialog.FileName = ui_Files.Rows[e.RowIndex].Cells[1].Value.ToString();
+                    }
+                    if (ui_OpenFileDialog.ShowDialog(this) == DialogResult.OK)
+                    {
+                        // 一つ目は押した行に、残りは新しい行に入れる
+                        int row = e.RowIndex;
+                        foreach (string file in ui_OpenFileDialog.FileNames)
+                        {
+                            if (row == ui_Files.RowCount - 1)
+                            {
+                                ui_Files.Rows.Add();
+                                DataGridViewComboBoxCell dgv = (DataGridViewComboBoxCell)ui_Files.Rows[row].Cells[3];
+                                ui_Files.Rows[row].Cells[3].Value = dgv.Items[GetMaxOrder()];
+                            }
+
+                            // 自動選択
+                            ui_Files.Rows[row].Cells[0].Value = true;
+                            ui_Files.Rows[row].Cells[1].Value = file;
+                            row = ui_Files.RowCount - 1;
+                        }
+                    }
+                }
+                else if (e.ColumnIndex == (int)ui_Files.Columns.IndexOf(dataGridViewButtonColumn2))
+                {
+                    // The new-row line cannot be deleted.
+                    if (e.RowIndex != i)
+                    {
+                        ui_Files.Rows.RemoveAt(e.RowIndex);
+                    }
+                }
+            }
         }
         //******************************
         //既定のプログラムに登録・解除

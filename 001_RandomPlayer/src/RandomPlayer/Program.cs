@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
@@ -60,6 +61,17 @@ namespace RandomPlayer
             Application.SetCompatibleTextRenderingDefault(false);
 
             Utility.InitFile();
+
+            // 言語(0:日本語 1:English -1:システムの言語)
+            if (Globals.s_Config.m_Language == 0)
+            {
+                Thread.CurrentThread.CurrentUICulture = new CultureInfo("ja");
+            }
+            else if (Globals.s_Config.m_Language == 1)
+            {
+                Thread.CurrentThread.CurrentUICulture = new CultureInfo("en");
+            }
+
             Application.Run(new MainForm());
 
             IpcData.CloseChannel();
@@ -68,6 +80,7 @@ namespace RandomPlayer
             // 再起動
             if (Globals.s_Restarting != null)
             {
+                mutex.ReleaseMutex();
                 Process.Start(Application.ExecutablePath, Globals.s_Restarting);
             }
         }
