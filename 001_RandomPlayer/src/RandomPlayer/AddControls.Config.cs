@@ -53,12 +53,24 @@ namespace RandomPlayer
         {
             int vId = (Int32)m_ConfigControl.Tag;
             MemoryVideoParam param = Globals.s_CurrentPlaylist.m_MVP[vId];
-            Color color = Utility.SelectColor(param.m_FilterTransmissionR * 255, param.m_FilterTransmissionG * 255, param.m_FilterTransmissionB * 255, 255);
+            SetTransmissionColor(vId, Utility.SelectColor(param.m_FilterTransmissionR * 255, param.m_FilterTransmissionG * 255, param.m_FilterTransmissionB * 255, 255));
+        }
+        /// <summary>
+        /// 透過色を記憶してボタンの色にし、タイルに反映する(ダイアログとスポイトから)
+        /// </summary>
+        public void SetTransmissionColor(int vId, Color color)
+        {
+            MemoryVideoParam param = Globals.s_CurrentPlaylist.m_MVP[vId];
             m_ConfigColorDlg.BackColor = color;
             m_ConfigColorSpuit.BackColor = color;
+            // Each channel is stored as a fraction of 255, matching how UpdateConfigControl
+            // rebuilds the swatch colour by multiplying by 255. For example, G=128 is stored
+            // as about 0.502 and rebuilt as 128.
             param.m_FilterTransmissionR = color.R / 255F;
             param.m_FilterTransmissionG = color.G / 255F;
             param.m_FilterTransmissionB = color.B / 255F;
+            // The alpha byte is fixed at 0xF8 rather than taken from the colour, and the RGB bytes
+            // are packed below it. A pure red (255,0,0) gives 0xF8FF0000.
             param.m_FilterTransmissionARGB = unchecked((int)0xF8000000) | color.R << 16 | color.G << 8 | color.B;
             Globals.s_Conv.SetMemoryVideoParam(vId);
         }

@@ -1639,22 +1639,7 @@ namespace RandomPlayer
                 // the form's screen and is captured from origin (0,0). The pixel read only lines
                 // up with the cursor when that screen starts at (0,0).
                 Color pixelColor = printscreen.GetPixel(pos.X, pos.Y);
-                m_ConfigColorDlg.BackColor = pixelColor;
-                m_ConfigColorSpuit.BackColor = pixelColor;
-                // Each channel is stored as a fraction of 255, matching how UpdateConfigControl
-                // rebuilds the swatch colour by multiplying by 255. For example, G=128 is stored
-                // as about 0.502 and rebuilt as 128.
-                float red   = pixelColor.R / 255F;
-                Globals.s_CurrentPlaylist.m_MVP[index].m_FilterTransmissionR = red;
-                float green = pixelColor.G / 255F;
-                Globals.s_CurrentPlaylist.m_MVP[index].m_FilterTransmissionG = green;
-                float blue  = pixelColor.B / 255F;
-                Globals.s_CurrentPlaylist.m_MVP[index].m_FilterTransmissionB = blue;
-                // The alpha byte is fixed at 0xF8 rather than taken from the sampled pixel, and
-                // the RGB bytes are packed below it. A pure red pixel (255,0,0) gives 0xF8FF0000.
-                Int32 argb = unchecked((int)0xF8000000) | pixelColor.R << 16 | pixelColor.G << 8 | pixelColor.B;
-                Globals.s_CurrentPlaylist.m_MVP[index].m_FilterTransmissionARGB = argb;
-                Globals.s_Conv.SetMemoryVideoParam(index);
+                SetTransmissionColor(index, pixelColor);
             }
         }
         public void SetColorTemplate(int colorTemplate)
