@@ -49,7 +49,7 @@ namespace RandomPlayer.Tests
         }
 
         [Fact]
-        public void ATileAtItsEndGoesOnInOrderAndABrokenFileIsPassedOver()
+        public void ATileAtItsEndGoesOnByTheOrderOrRandomRuleAndABrokenFileIsPassedOver()
         {
             File.WriteAllText(Path.Combine(s_Folder, "0broken.mp4"), "not a video");
             Conversion conv = App.Play(Folders(false, (int)Globals.Style.Nomal, 0));
@@ -59,6 +59,15 @@ namespace RandomPlayer.Tests
             Assert.True(App.WaitFor(() => tile.filePath.EndsWith("b.mp4")));
             Globals.s_MainForm.PageMove(-1, -1);
             File.Delete(Path.Combine(s_Folder, "0broken.mp4"));
+
+            // in random order the tile at its end takes a random file and starts it from the top
+            Playlist random = Folders(false, (int)Globals.Style.Nomal, 0);
+            random.m_Randam = true;
+            tile = App.Play(random).m_VideoParams[0];
+            Assert.True(App.WaitFor(() => tile.CS1_PosTime > 1500));
+            Assert.True(App.WaitFor(() => tile.CS1_PosTime < 500));
+            Assert.Equal(0, tile.ErrorCount);
+            Globals.s_MainForm.PageMove(-1, -1);
         }
 
         [Fact]
