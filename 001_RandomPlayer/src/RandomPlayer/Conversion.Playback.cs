@@ -439,11 +439,6 @@ namespace RandomPlayer
           videoParam.CS1_SorceFPS = capture.Fps;
           videoParam.CS1_frameWait = capture.Fps > 0 ? (int)(1000 / capture.Fps) : 0;
           videoParam.CS1_SorceSecond = Math.Max(1, (int)capture.Seconds);
-          if (videoParam.CS1_SeekTime >= 0)
-          {
-            videoParam.CS1_PosTime = Math.Min(videoParam.CS1_SeekTime, (int)(capture.Seconds * 1000));
-            videoParam.CS1_SeekTime = -1;
-          }
           return capture;
         }
       }
