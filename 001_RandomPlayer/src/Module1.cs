@@ -15,10 +15,16 @@ internal unsafe partial class Module1
     // The native mixer is not here: both calls go to its stand-in (stubs/Compositing.cs).
     internal static bool SetSoundComponentVolume(
 		Compositing.MixComponent* P_0,
-		float P_1) => Compositing.MixComponent.SetVolume(P_0, P_1);
+		float P_1)
+    {
+        return Compositing.MixComponent.SetVolume(P_0, P_1);
+    }
     internal static void SetMixVolume(
 		Compositing.MixComponent* P_0,
-		float P_1) => Compositing.MixComponent.SetVolume(P_0, P_1);
+		float P_1)
+    {
+        Compositing.MixComponent.SetVolume(P_0, P_1);
+    }
 
     internal static Type[] GetRandomPlayerTypes()
     {

@@ -10,6 +10,7 @@ namespace RandomPlayer.Tests
     public class OutsideFilesTests
     {
         private static readonly string s_Video = App.MakeVideo(Path.Combine(Path.GetTempPath(), "RandomPlayerOutside", "in.mp4"), 5);
+        private static readonly string s_Other = App.MakeVideo(Path.Combine(Path.GetTempPath(), "RandomPlayerOutside2", "x.mp4"), 5);
 
         [Fact]
         public void DroppedAndCommandLineFilesPlayInPlaylistZero()
@@ -26,6 +27,13 @@ namespace RandomPlayer.Tests
             form.MainFormTimerProcess();
             Assert.Equal(0, Globals.s_EtcArgs.Count);
             Assert.True(App.WaitFor(() => s_Video.Equals(Globals.s_Conv.m_VideoParams[0].filePath)));
+            form.PageMove(-1, -1);
+
+            // files from two folders: each tile keeps its own file
+            Globals.s_EtcArgs = new ArrayList { s_Video, s_Other };
+            form.MainFormTimerProcess();
+            Assert.Equal(s_Video, Globals.s_Conv.m_Files[Globals.s_Conv.m_VideoParams[0].CS1_FileIndex]);
+            Assert.Equal(s_Other, Globals.s_Conv.m_Files[Globals.s_Conv.m_VideoParams[1].CS1_FileIndex]);
             form.PageMove(-1, -1);
 
             // a path that does not exist starts nothing

@@ -1,5 +1,7 @@
 using System;
 using System.ComponentModel;
+using System.Diagnostics;
+using System.IO;
 using System.Windows.Forms;
 using RandomPlayer;
 using Xunit;
@@ -57,24 +59,48 @@ namespace RandomPlayer.Tests
         }
 
         [Fact]
-        public void TheRestartArgumentsOpenTheSettingsPage()
+        public void ARestartToTheSettingsPageKeepsFullscreen()
         {
             MainForm form = App.Form;
-            form.PageMove((int)Globals.Page.Config, -1);
-            AddControls addControls = Globals.s_AddControls;
-            var options = Globals.s_Options;
+            string player = new Uri(typeof(MainForm).Assembly.CodeBase).LocalPath;
+            string userConfig = Path.Combine(Path.GetDirectoryName(player), "User.config");
+            // the earlier run closed in fullscreen
+            Globals.s_Config.m_Fullscreen = true;
+            Config.WriteConfig(Globals.s_Config, userConfig, typeof(Config));
+            DateTime written = File.GetLastWriteTimeUtc(userConfig);
+            // what ui_Tab3_Adapt_Click and ui_Tab3_InitializeAll_Click hand to the next start
+            var start = new ProcessStartInfo("mono", "\"" + player + "\" -P 2") { UseShellExecute = false };
+            using (Process restarted = Process.Start(start))
+            {
+                try
+                {
+                    // a file handed to it leaves the settings page, which saves the window state
+                    string video = App.MakeVideo(Path.Combine(Path.GetTempPath(), "RandomPlayerOutside", "in.mp4"), 5);
+                    Assert.True(App.WaitFor(() => HandOver(video), 30000));
+                    Assert.True(App.WaitFor(() => File.GetLastWriteTimeUtc(userConfig) != written, 30000));
+                    System.Threading.Thread.Sleep(500);
+                    Assert.True(((Config)Config.ReadConfig(userConfig, typeof(Config))).m_Fullscreen);
+                }
+                finally
+                {
+                    restarted.Kill();
+                    IpcData.CloseChannel();
+                    Globals.s_IpcData = null;
+                }
+            }
+        }
+
+        private static bool HandOver(string file)
+        {
             try
             {
-                // what ui_Tab3_Adapt_Click and ui_Tab3_InitializeAll_Click hand to the next start
-                Globals.s_Options = Utility.AnalysisArgs("-P 2".Split(' '));
-                Globals.InitGlobalData(form);
-                Assert.Equal((int)Globals.Page.Config, Globals.s_Page);
+                IpcData.InitIpcClient();
+                Globals.s_IpcData.AddArgs(new System.Collections.ArrayList { file });
+                return true;
             }
-            finally
+            catch (Exception)
             {
-                Globals.s_AddControls = addControls;
-                Globals.s_Options = options;
-                form.PageMove((int)Globals.Page.Tab1, 1);
+                return false;
             }
         }
     }

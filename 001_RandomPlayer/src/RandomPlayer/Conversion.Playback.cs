@@ -3,7 +3,6 @@ using System.Collections;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
-using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -16,6 +15,7 @@ namespace RandomPlayer
     private const int FrameInterval = 400;     // 表示フレームの更新間隔(ms)
 
     private volatile bool m_Closed;
+    private readonly object m_FrameLock = new object(); // 閉じた後のフレームを残さないため
 
     /// <summary>
     /// 現在のプレイリストの再生を始める(ファイルリスト、キャンバス、タイル、レイアウト)
@@ -30,8 +30,9 @@ namespace RandomPlayer
       m_Files = new ArrayList();
       if (playlist.m_PlayTerget == (int)Globals.PlayTerget.Folder)
       {
-        foreach (FolderParam folder in playlist.folders ?? new FolderParam[0])
+        for (int i = 0; playlist.folders != null && i < playlist.folders.Length; i++)
         {
+          FolderParam folder = playlist.folders[i];
           if (folder != null && folder.select)
           {
             ArrayList files = new ArrayList();
@@ -49,8 +50,22 @@ namespace RandomPlayer
       }
       else
       {
-        // 選択したファイルを順序どおりに
-        foreach (FolderParam file in (playlist.files ?? new FolderParam[0]).Where(f => f != null && f.select).OrderBy(f => f.order))
+        // 選択したファイルを順序どおりに(同じ順序なら一覧の並びのまま)
+        ArrayList selected = new ArrayList();
+        for (int i = 0; playlist.files != null && i < playlist.files.Length; i++)
+        {
+          FolderParam file = playlist.files[i];
+          if (file != null && file.select)
+          {
+            int at = selected.Count;
+            while (at > 0 && ((FolderParam)selected[at - 1]).order > file.order)
+            {
+              at--;
+            }
+            selected.Insert(at, file);
+          }
+        }
+        foreach (FolderParam file in selected)
         {
           if (Utility.CheckFile(file.path))
           {
@@ -263,7 +278,10 @@ namespace RandomPlayer
       {
         return;
       }
-      m_Closed = true;
+      lock (m_FrameLock)
+      {
+        m_Closed = true;
+      }
       Globals.s_AddControls.AddControlsHidden();
       for (int i = 0; i < m_VideoLength; i++)
       {
@@ -386,7 +404,7 @@ namespace RandomPlayer
               Bitmap bitmap = capture.Read(videoParam.CS1_PosTime / 1000.0, width, height);
               if (bitmap != null)
               {
-                DirectX9.Renderer.SetFrame(videoParam.vId, bitmap);
+                SetFrame(videoParam.vId, bitmap);
               }
             }
           }
@@ -397,6 +415,20 @@ namespace RandomPlayer
           Debug.WriteLine("VideoProcess:{0}", e.Message);
         }
         Thread.Sleep(40);
+      }
+    }
+
+    /// <summary>
+    /// タイルの表示フレームを替える。再生を閉じた後に読んだフレームは残さない
+    /// </summary>
+    private void SetFrame(int vId, Bitmap bitmap)
+    {
+      lock (m_FrameLock)
+      {
+        if (!m_Closed)
+        {
+          DirectX9.Renderer.SetFrame(vId, bitmap);
+        }
       }
     }
 
@@ -413,7 +445,7 @@ namespace RandomPlayer
       videoParam.filePath = file;
       videoParam.CS1_PosTime = 0;
       videoParam.CS1_SorceSecond = 0;
-      DirectX9.Renderer.SetFrame(videoParam.vId, null);
+      SetFrame(videoParam.vId, null);
 
       if (Globals.s_ExtensionImage[Path.GetExtension(file).ToLower()] != null)
       {
@@ -423,7 +455,7 @@ namespace RandomPlayer
           videoParam.CS1_FileType = 2;
           videoParam.CS1_sorceWidth = bitmap.Width;
           videoParam.CS1_sorceHeight = bitmap.Height;
-          DirectX9.Renderer.SetFrame(videoParam.vId, bitmap);
+          SetFrame(videoParam.vId, bitmap);
           Request(4, videoParam.vId, StateNoTimeline);
           return null;
         }
@@ -455,13 +487,15 @@ namespace RandomPlayer
     /// </summary>
     private void Request(int no, params int[] args)
     {
-      Globals.s_MainForm.BeginInvoke((MethodInvoker)delegate
+      Globals.s_MainForm.BeginInvoke(new MainFormProcessDelegate(RequestProcess), new object[] { no, args });
+    }
+
+    private void RequestProcess(int no, int[] args)
+    {
+      if (Globals.s_Conv == this && !m_Closed)
       {
-        if (Globals.s_Conv == this && !m_Closed)
-        {
-          Globals.s_MainForm.MainFormProcess(no, args);
-        }
-      });
+        Globals.s_MainForm.MainFormProcess(no, args);
+      }
     }
 
     /// <summary>

@@ -106,14 +106,30 @@ namespace RandomPlayer
 
             switch (id)
             {
-                case Globals.CONTROL_CLOSE: form.WindowClose(); break;
-                case Globals.CONTROL_FULLSCREEN: form.Fullscreen(true, false); break;
-                case Globals.CONTROL_FULLSCREEN_OFF: form.Fullscreen(false, false); break;
-                case Globals.CONTROL_MINIMIZE: form.WindowMinimize(); break;
-                case Globals.CONTROL_NORMAL: form.WindowNorma(); break;
-                case Globals.CONTROL_MAXIMIZE: form.WindowMaximized(); break;
-                case Globals.CONTROL_START: VideoControl.VideoControl_Start(-1); break;
-                case Globals.CONTROL_STOP: VideoControl.VideoControl_Stop(-1); break;
+                case Globals.CONTROL_CLOSE:
+                    form.WindowClose();
+                    break;
+                case Globals.CONTROL_FULLSCREEN:
+                    form.Fullscreen(true, false);
+                    break;
+                case Globals.CONTROL_FULLSCREEN_OFF:
+                    form.Fullscreen(false, false);
+                    break;
+                case Globals.CONTROL_MINIMIZE:
+                    form.WindowMinimize();
+                    break;
+                case Globals.CONTROL_NORMAL:
+                    form.WindowNorma();
+                    break;
+                case Globals.CONTROL_MAXIMIZE:
+                    form.WindowMaximized();
+                    break;
+                case Globals.CONTROL_START:
+                    VideoControl.VideoControl_Start(-1);
+                    break;
+                case Globals.CONTROL_STOP:
+                    VideoControl.VideoControl_Stop(-1);
+                    break;
                 case Globals.CONTROL_VOLUME_MUTE:
                     VideoControl.VideoControl_Sound(vId);
                     break;
@@ -123,13 +139,25 @@ namespace RandomPlayer
                     float step = id == Globals.CONTROL_VOLUME_UP ? 0.1f : -0.1f;
                     if (vId == -1)
                     {
-                        if (id == Globals.CONTROL_VOLUME_MAX) Module1.SetBaseVolumeAndApply(1f, true);
-                        else Module1.AdjustBaseVolume(step);
+                        if (id == Globals.CONTROL_VOLUME_MAX)
+                        {
+                            Module1.SetBaseVolumeAndApply(1f, true);
+                        }
+                        else
+                        {
+                            Module1.AdjustBaseVolume(step);
+                        }
                     }
                     else
                     {
-                        if (id == Globals.CONTROL_VOLUME_MAX) Module1.SetVideoVolumeAndApply(vId, 1f);
-                        else Module1.AdjustVideoVolume(vId, step);
+                        if (id == Globals.CONTROL_VOLUME_MAX)
+                        {
+                            Module1.SetVideoVolumeAndApply(vId, 1f);
+                        }
+                        else
+                        {
+                            Module1.AdjustVideoVolume(vId, step);
+                        }
                     }
                     break;
                 case Globals.CONTROL_SPLIT_NONE:
@@ -143,8 +171,12 @@ namespace RandomPlayer
                         VideoControl.VideoControl_Resize(Globals.s_CurrentPlaylist.m_SplitVid, modes[id - Globals.CONTROL_SPLIT_NONE]);
                     }
                     break;
-                case Globals.CONTROL_CONTROLS: form.SetVideoControlVisible(!VideoControl.s_ControlVisible); break;
-                case Globals.CONTROL_FILTER: Command.SwitchFilters(); break;
+                case Globals.CONTROL_CONTROLS:
+                    form.SetVideoControlVisible(!VideoControl.s_ControlVisible);
+                    break;
+                case Globals.CONTROL_FILTER:
+                    Command.SwitchFilters();
+                    break;
                 case Globals.CONTROL_HOME:
                 case Globals.CONTROL_MID:
                 case Globals.CONTROL_FOR1:
@@ -162,9 +194,15 @@ namespace RandomPlayer
                         Command.JumpTimeCalculation(target, id);
                     }
                     break;
-                case Globals.CONTROL_FILE_NEXT: conv.SetFilesOrder(1); break;
-                case Globals.CONTROL_FILE_PREV: conv.SetFilesOrder(-1); break;
-                case Globals.CONTROL_FILE_RANDAM: conv.SetFilesShuffle(vId); break;
+                case Globals.CONTROL_FILE_NEXT:
+                    conv.SetFilesOrder(1);
+                    break;
+                case Globals.CONTROL_FILE_PREV:
+                    conv.SetFilesOrder(-1);
+                    break;
+                case Globals.CONTROL_FILE_RANDAM:
+                    conv.SetFilesShuffle(vId);
+                    break;
                 case Globals.CONTROL_FILE_MOVE:
                     using (FolderBrowserDialog dialog = new FolderBrowserDialog())
                     {

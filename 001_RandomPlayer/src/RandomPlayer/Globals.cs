@@ -348,13 +348,8 @@ namespace RandomPlayer
             s_MixComponent = Compositing.MixComponent.Create();
             Module1.ApplyBaseMute(s_Config.m_SoundBaseMute, false);
 
-            // 最初に表示するページ(-P オプション)
+            // 最初に表示するページ(-P オプションは MainForm_Load で)
             s_Page = (int)Page.Tab1;
-            ArrayList page = s_Options == null ? null : (ArrayList)s_Options["-P"];
-            if (page != null && page.Count > 0)
-            {
-                s_Page = Utility.StringToInt((string)page[0], (int)Page.Tab1);
-            }
         }
     }
 }

@@ -262,8 +262,9 @@ namespace RandomPlayer
             }
             else
             {
-                //最初に表示するページを決定
-                PageMove(-1, Globals.s_Config.m_SelectedPlaylist);
+                //最初に表示するページを決定(-P オプション)
+                ArrayList page = (ArrayList)Globals.s_Options["-P"];
+                PageMove(page != null && page.Count > 0 ? Utility.StringToInt((string)page[0], (int)Globals.Page.Tab1) : -1, Globals.s_Config.m_SelectedPlaylist);
             }
 
             Fullscreen(Globals.s_Config.m_Fullscreen, false);
@@ -1532,6 +1533,11 @@ namespace RandomPlayer
             {
                 if (i < existing.Count)
                 {
+                    // 二つ目からのファイルは一覧に足す(SetFile が一覧を作り直すと、前のタイルの番号がずれる)
+                    if (i > 0 && Globals.s_Conv.m_Files.IndexOf(existing[i]) == -1)
+                    {
+                        Globals.s_Conv.m_Files.Add(existing[i]);
+                    }
                     Globals.s_Conv.SetFile(i, (string)existing[i]);
                 }
                 else if (Globals.s_CurrentPlaylist.m_Randam)
