@@ -250,12 +250,13 @@ namespace RandomPlayer
 
             // Files passed on the command line take priority over the start page and the saved
             // page.
+            ArrayList page = (ArrayList)Globals.s_Options["-P"];
             if (Globals.s_EtcArgs.Count > 0)
             {
                 //指定されたファイルを再生
                 PageMove((int)Globals.Page.Playlist, -1);
             }
-            else if (Globals.s_Config.m_Startup && Globals.s_Options["-P"] == null)
+            else if (Globals.s_Config.m_Startup && page == null)
             {
                 //導入前かつ起動時確認
                 PageMove((int)Globals.Page.Start, -1);
@@ -263,7 +264,6 @@ namespace RandomPlayer
             else
             {
                 //最初に表示するページを決定(-P オプション)
-                ArrayList page = (ArrayList)Globals.s_Options["-P"];
                 PageMove(page != null && page.Count > 0 ? Utility.StringToInt((string)page[0], (int)Globals.Page.Tab1) : -1, Globals.s_Config.m_SelectedPlaylist);
             }
 
