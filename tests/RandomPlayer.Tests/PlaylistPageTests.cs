@@ -23,6 +23,10 @@ namespace RandomPlayer.Tests
             playlist.files = new[] { new FolderParam { select = true, order = 2, path = "/videos/x.mp4" }, null };
 
             form.PageMove((int)Globals.Page.Tab1, index);
+            // a file typed into a row whose order was never set is kept with the last order
+            DataGridView files = App.Field<DataGridView>(form, "ui_Files");
+            int typed = files.Rows.Add();
+            files.Rows[typed].Cells[1].Value = "/videos/y.mp4";
             form.PageMove((int)Globals.Page.Tab1, 1);
             form.PageMove((int)Globals.Page.Tab1, index);
 
@@ -33,6 +37,8 @@ namespace RandomPlayer.Tests
             Assert.Equal("/videos/b", saved.folders[1].path);
             Assert.Equal(2, saved.files[0].order);
             Assert.Equal("/videos/x.mp4", saved.files[0].path);
+            Assert.Equal(15, saved.files[typed].order);
+            Assert.Equal("/videos/y.mp4", saved.files[typed].path);
             Assert.Equal((int)Globals.PlayTerget.File, saved.m_PlayTerget);
             Assert.Equal(4, saved.m_VideoLength);
 

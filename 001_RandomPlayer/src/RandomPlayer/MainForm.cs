@@ -1137,8 +1137,8 @@ namespace RandomPlayer
                             Globals.s_CurrentPlaylist.files[i] = new FolderParam();
                             // The grid shows the order as 1 to 16 but it is stored from 0, so a
                             // displayed "3" is saved as 2. An unreadable value falls back to 15,
-                            // which is the last item.
-                            if (int.TryParse(ui_Files.Rows[i].Cells[3].Value.ToString(), out int value))
+                            // which is the last item, as does an order that was never set.
+                            if (int.TryParse(Convert.ToString(ui_Files.Rows[i].Cells[3].Value), out int value))
                             {
                                 Globals.s_CurrentPlaylist.files[i].order = value - 1;
                             }
