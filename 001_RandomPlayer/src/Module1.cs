@@ -78,9 +78,9 @@ internal unsafe partial class Module1
         {
             RandomPlayer.Globals.s_CurrentPlaylist.m_MVP[vId].m_SoundMute = onOff;
             RandomPlayer.MemoryVideoParam temp = RandomPlayer.Globals.s_CurrentPlaylist.m_MVP[vId];
-            // A video is heard only when neither it nor the overall mix is muted; otherwise its
-            // component is set to 0 while m_SoundVolume keeps the stored level for unmuting.
-            if (!temp.m_SoundMute && !RandomPlayer.Globals.s_Config.m_SoundBaseMute)
+            // A muted video's component is set to 0 while m_SoundVolume keeps the stored level for
+            // unmuting; the overall mute acts on the mix alone, so unmuting it needs no change here.
+            if (!temp.m_SoundMute)
                 SetSoundComponentVolume(RandomPlayer.Globals.s_Conv.m_VideoParams[vId].soundComponent, temp.m_SoundVolume);
             else
                 SetSoundComponentVolume(RandomPlayer.Globals.s_Conv.m_VideoParams[vId].soundComponent, 0f);

@@ -48,9 +48,8 @@ namespace ST
                         }
                     }
 
-                    // Unknown switches get an empty list. Repeating a switch makes Hashtable.Add
-                    // throw.
-                    resultArgs.Add(key, arg);
+                    // Unknown switches get an empty list. A repeated switch keeps its last values.
+                    resultArgs[key] = arg;
                 }
                 else
                 {

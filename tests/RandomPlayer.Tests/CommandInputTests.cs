@@ -50,6 +50,18 @@ namespace RandomPlayer.Tests
             Assert.NotEqual(mute, Globals.s_Config.m_SoundBaseMute);
             Module1.ApplyBaseMute(mute, false);
 
+            // a tile unmuted while the mix is muted is heard again once the mix is unmuted
+            Module1.ApplyBaseMute(true, false);
+            conv.m_ActiveVid = 2;
+            Assert.True(Send(Globals.WM_KEYDOWN, Globals.VK_N));
+            conv.m_ActiveVid = -1;
+            Assert.True(Send(Globals.WM_KEYDOWN, Globals.VK_N));
+            unsafe
+            {
+                Assert.Equal(Globals.s_CurrentPlaylist.m_MVP[2].m_SoundVolume, conv.m_VideoParams[2].soundComponent->volume);
+            }
+            Module1.ApplyBaseMute(mute, false);
+
             // an unbound key is not consumed, nor is a key typed into a text box
             Assert.False(Send(Globals.WM_KEYDOWN, 0x5A));
             Globals.s_TextInput = true;

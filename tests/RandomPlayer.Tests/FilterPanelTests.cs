@@ -63,7 +63,10 @@ namespace RandomPlayer.Tests
             param.UpdateHsv(10f);
             Assert.Equal(0, param.m_FilterLower->v0);
             Assert.Equal(10, param.m_FilterUpper->v0);
+            // a closed parameter set frees nothing twice when it is disposed later
             param.Close();
+            Assert.True(param.m_FilterLower == null && param.m_FilterUpper == null);
+            param.Dispose();
         }
 
         [Fact]

@@ -22,6 +22,19 @@ namespace RandomPlayer.Tests
             Assert.True(Utility.InitFile());
             Assert.Equal(2, Globals.s_Config.m_SelectedPlaylist);
             Assert.Equal("rs_Playlist2_Title", Globals.s_Config.m_Playlists[2].m_PlaylistName);
+
+            // the start's marshalling context frees a string it holds once, however often it and
+            // the string are disposed
+            unsafe
+            {
+                char* text;
+                var node = new msclr.interop.UnmanagedString(&text, "x");
+                Utility.s_Marshal._clean_up_list.AddLast(node);
+                Utility.s_Marshal.Dispose();
+                Utility.s_Marshal.Dispose();
+                node.Dispose();
+                Assert.Empty(Utility.s_Marshal._clean_up_list);
+            }
             App.FirstStart();
         }
 

@@ -267,10 +267,11 @@ namespace RandomPlayer
         public void InitUiConfigControl()
         {
             // The panel is rebuilt from scratch on every call, and any earlier one is taken off
-            // the form first.
+            // the form and disposed first.
             if(m_ConfigControl != null)
             {
                 Globals.s_MainForm.Controls.Remove(m_ConfigControl);
+                m_ConfigControl.Dispose();
             }
 
             m_ConfigColorDlg = CreateButton(Constant.BT_CONFIG_COLOR_DLG, 1, null, "");
@@ -1629,16 +1630,16 @@ namespace RandomPlayer
                 Screen g = Screen.FromControl(Globals.s_MainForm);
                 Bitmap printscreen = new Bitmap(g.Bounds.Width, g.Bounds.Height);
                 var graphics = Graphics.FromImage(printscreen);
-                graphics.CopyFromScreen(0, 0, 0, 0, printscreen.Size);   //スクリーン全体をキャプチャー
+                graphics.CopyFromScreen(g.Bounds.X, g.Bounds.Y, 0, 0, printscreen.Size);   //スクリーン全体をキャプチャー
                 if (graphics != null) graphics.Dispose();
                 Point pos = new Point();
                 pos.X = Cursor.Position.X;
                 pos.Y = Cursor.Position.Y;
 
-                // Cursor.Position is in virtual-screen coordinates, but the bitmap is the size of
-                // the form's screen and is captured from origin (0,0). The pixel read only lines
-                // up with the cursor when that screen starts at (0,0).
-                Color pixelColor = printscreen.GetPixel(pos.X, pos.Y);
+                // Cursor.Position is in virtual-screen coordinates and the bitmap holds the form's
+                // screen from its own top-left corner, so the cursor is moved by that corner.
+                Color pixelColor = printscreen.GetPixel(pos.X - g.Bounds.X, pos.Y - g.Bounds.Y);
+                printscreen.Dispose();
                 SetTransmissionColor(index, pixelColor);
             }
         }

@@ -17,10 +17,14 @@ namespace RandomPlayer
                 return -1;
             }
 
+            // Equal orders compare as equal.
+            if (a.order == b.order)
+            {
+                return 0;
+            }
+
             int reve = -1;
-            // Ties return 1 as well, so Compare(a, b) and Compare(b, a) both return 1 for equal
-            // orders and the sort order of ties is not defined.
-            if (a.order >= b.order)
+            if (a.order > b.order)
             {
                 reve = -reve;
             }

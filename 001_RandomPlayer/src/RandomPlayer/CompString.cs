@@ -18,11 +18,10 @@ namespace RandomPlayer
             }
             // Throws NullReferenceException if a.@string is null while a itself is not null.
             int result = a.@string.CompareTo(b.@string);
-            // Equal strings return 1 rather than 0, so equal keys compare as unequal in both
-            // directions.
+            // Equal strings compare as equal.
             if (result == 0)
             {
-                return 1;
+                return 0;
             }
 
             int reve = 1;

@@ -23,6 +23,10 @@ namespace RandomPlayer
                 }
                 finally
                 {
+                    if (components != null)
+                    {
+                        components.Dispose();
+                    }
                     base.Dispose(disposing);
                 }
             }

@@ -60,12 +60,15 @@ namespace RandomPlayer {
 		//	----------------------------------------
 		//	解放
 		public void Close() {
-			// Each native buffer is one cv.Scalar of four doubles, so 32 bytes.
+			// Each native buffer is one cv.Scalar of four doubles, so 32 bytes. A freed pointer is
+			// cleared, so a later Close or Dispose frees nothing twice.
 			if (this.m_FilterLower != null) {
 				Module1.delete((void *)this.m_FilterLower, 32ul);
+				this.m_FilterLower = null;
 			}
 			if (this.m_FilterUpper != null) {
 				Module1.delete((void *)this.m_FilterUpper, 32ul);
+				this.m_FilterUpper = null;
 			}
 		}
 

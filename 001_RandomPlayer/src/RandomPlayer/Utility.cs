@@ -94,7 +94,8 @@ namespace RandomPlayer
             int y;
             int x;
             var assembly = Assembly.GetExecutingAssembly();
-            Bitmap bmp = new Bitmap(assembly.GetManifestResourceStream(name));
+            Stream stream = assembly.GetManifestResourceStream(name);
+            Bitmap bmp = new Bitmap(stream);
             // The output always has the current canvas size, so s_CanvasSizeX and s_CanvasSizeY
             // must be set before calling.
             Bitmap dest = new Bitmap(Globals.s_CanvasSizeX, Globals.s_CanvasSizeY, PixelFormat.Format32bppArgb);
@@ -113,6 +114,7 @@ namespace RandomPlayer
                 // smoothing them.
                 gg.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.Low;
                 gg.DrawImage(bmp, 0, 0, dotSize, dotSize);
+                gg.Dispose();
                 src = img2;
                 w = dotSize;
                 h = dotSize;
@@ -129,6 +131,9 @@ namespace RandomPlayer
                 }
             }
             if (g != null) g.Dispose();
+            if (src != bmp) src.Dispose();
+            bmp.Dispose();
+            stream.Dispose();
 
             return dest;
         }
@@ -285,8 +290,8 @@ namespace RandomPlayer
                             }
                         }
                     }
-                    // Hashtable.Add throws ArgumentException when the same switch appears twice.
-                    etc.Add(key, tmpOps);
+                    // A switch given twice keeps its last values.
+                    etc[key] = tmpOps;
                 }
                 else
                 {

@@ -415,10 +415,10 @@ namespace RandomPlayer
                         this.m_Under.ColumnStyles[3] = new ColumnStyle(SizeType.Absolute, 48f);
                         this.m_Stop.Visible = true;
                     }
-                    this.m_Under.ColumnStyles[4] = new ColumnStyle(SizeType.Absolute, 48f);
                     button = this.m_Shuffle;
                     if (button != null)
                     {
+                        this.m_Under.ColumnStyles[4] = new ColumnStyle(SizeType.Absolute, 48f);
                         button.Visible = true;
                     }
                     this.m_Under.ColumnStyles[5] = new ColumnStyle(SizeType.Absolute, 0f);
@@ -438,10 +438,10 @@ namespace RandomPlayer
                         this.m_Under.ColumnStyles[3] = new ColumnStyle(SizeType.Absolute, 48f);
                         this.m_Stop.Visible = true;
                     }
-                    this.m_Under.ColumnStyles[4] = new ColumnStyle(SizeType.Absolute, 48f);
                     button = this.m_Shuffle;
                     if (button != null)
                     {
+                        this.m_Under.ColumnStyles[4] = new ColumnStyle(SizeType.Absolute, 48f);
                         button.Visible = true;
                     }
                     this.m_Under.ColumnStyles[5] = new ColumnStyle(SizeType.Absolute, 70f);

@@ -10,7 +10,7 @@ namespace msclr.interop
     {
         /// <summary>
         /// Nodes are disposed in insertion order. Entries that do not implement IDisposable are
-        /// skipped and remain in the list.
+        /// skipped.
         /// </summary>
         internal readonly LinkedList<object> _clean_up_list = new LinkedList<object>();
 
@@ -23,8 +23,6 @@ namespace msclr.interop
         /// </summary>
         private void CleanUp()
         {
-            // The list is enumerated without being cleared, so every disposable entry stays
-            // referenced after clean-up.
             foreach (object node in _clean_up_list)
             {
                 IDisposable disposable = node as IDisposable;
@@ -33,6 +31,8 @@ namespace msclr.interop
                     disposable.Dispose();
                 }
             }
+            // Cleared afterwards, so a second Dispose of the context disposes no node again.
+            _clean_up_list.Clear();
         }
 
         /// <summary>

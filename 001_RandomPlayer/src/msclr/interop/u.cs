@@ -25,7 +25,8 @@ namespace msclr.interop
 
         /// <summary>
         /// Both branches release the buffer through free, so it is freed whether it comes from
-        /// Dispose or the disposing == false path.
+        /// Dispose or the disposing == false path. The pointer is then cleared, so a second
+        /// Dispose frees nothing.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
         protected virtual unsafe void Dispose(bool disposing)
@@ -38,6 +39,7 @@ namespace msclr.interop
             {
                 ReleaseBuffer();
             }
+            _ptr = null;
         }
 
         /// <summary>
@@ -71,10 +73,12 @@ namespace msclr.interop
 
         private void ReleaseString()
         {
-            // Zero means nothing was allocated, including the null-string case.
+            // Zero means nothing was allocated, including the null-string case, or that the
+            // string was already released.
             if (_ip != IntPtr.Zero)
             {
                 Marshal.FreeHGlobal(_ip);
+                _ip = IntPtr.Zero;
             }
         }
 
