@@ -7,23 +7,23 @@ internal unsafe partial class Module1
 {
     // 一度だけ行う初期化のフラグ(スタートページ、設定ページ、ショートカットキーページ、再生対象ページ、
     // プレイリスト読み込み、フィルター設定パネル)
-    internal static bool ri, rj, rk, rl, rm, qq;
+    internal static bool s_StartPageInitialized, s_ConfigurationPageInitialized, s_HotKeyPageInitialized, s_PlayPageInitialized, s_PlaylistLoaded, s_FilterConfigControlInitialized;
 
     /// <summary>StopAll が立てる、2本のスレッドの終了指示</summary>
     internal static volatile bool s_ThreadEnd;
 
     // The native mixer is not here: both calls go to its stand-in (stubs/Compositing.cs).
     internal static bool SetSoundComponentVolume(
-		Compositing.MixComponent* P_0,
-		float P_1)
+		Compositing.MixComponent* component,
+		float volume)
     {
-        return Compositing.MixComponent.SetVolume(P_0, P_1);
+        return Compositing.MixComponent.SetVolume(component, volume);
     }
     internal static void SetMixVolume(
-		Compositing.MixComponent* P_0,
-		float P_1)
+		Compositing.MixComponent* component,
+		float volume)
     {
-        Compositing.MixComponent.SetVolume(P_0, P_1);
+        Compositing.MixComponent.SetVolume(component, volume);
     }
 
     internal static Type[] GetRandomPlayerTypes()
@@ -214,7 +214,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// 描画更新スレッド: メインフォームのタイマー処理を定期的に呼ぶ
     /// </summary>
-    internal static void aaz(object param)
+    internal static void RefreshThread(object param)
     {
         while (!s_ThreadEnd)
         {
@@ -228,7 +228,7 @@ internal unsafe partial class Module1
             catch (InvalidOperationException e)
             {
                 // 終了中にハンドルが破棄された
-                System.Diagnostics.Debug.WriteLine("aaz:{0}", e.Message);
+                System.Diagnostics.Debug.WriteLine("RefreshThread:{0}", e.Message);
             }
             Sleep(100u);
         }
@@ -237,7 +237,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// 最低優先度スレッド: シークバーのサムネイルを作る
     /// </summary>
-    internal static void abb(object param)
+    internal static void LowestThread(object param)
     {
         while (!s_ThreadEnd)
         {
@@ -251,7 +251,7 @@ internal unsafe partial class Module1
             catch (Exception e)
             {
                 // 再生終了とすれ違った
-                System.Diagnostics.Debug.WriteLine("abb:{0}", e.Message);
+                System.Diagnostics.Debug.WriteLine("LowestThread:{0}", e.Message);
             }
             Sleep(100u);
         }

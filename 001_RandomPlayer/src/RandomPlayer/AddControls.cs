@@ -296,8 +296,7 @@ namespace RandomPlayer
                     FilterConfig cfg = Globals.s_SystemConfig.m_FilterConfigs[i];
                     if ((cfg.m_Options & SC_FILTER_OPTIONS.NOT_SELECTABLE) == 0)
                     {
-                        object[] rowData = { cfg.m_FilterId, Utility.GetString(Globals.s_SystemConfig.m_FilterConfigs[i].m_FilterName) };
-                        filterTable.Rows.Add(rowData);
+                        filterTable.Rows.Add(cfg.m_FilterId, Utility.GetString(Globals.s_SystemConfig.m_FilterConfigs[i].m_FilterName));
                     }
                 }
             }
@@ -787,9 +786,8 @@ namespace RandomPlayer
         }
         public void RepaintSplitControl(bool init, int x, int y)
         {
-            int splitMode = Globals.s_CurrentPlaylist.m_SplitMode;
-            switch (splitMode)
-            { 
+            switch (Globals.s_CurrentPlaylist.m_SplitMode)
+            {
             case SC_SPLIT_MODE.HORIZONTAL_UP:
                 if (init)
                 {
@@ -1006,8 +1004,7 @@ namespace RandomPlayer
                     m_ConfigColorDlg.Visible = true;
                     m_ConfigColorSpuit.Visible = true;
                     var condFilter = Globals.s_CurrentPlaylist.m_MVP[vId];
-                    Color color = Color.FromArgb(255, (int)(condFilter.m_FilterTransmissionR * 255), (int)(condFilter.m_FilterTransmissionG * 255), (int)(condFilter.m_FilterTransmissionB * 255));
-                    m_ConfigColorDlg.BackColor = color;
+                    m_ConfigColorDlg.BackColor = Color.FromArgb(255, (int)(condFilter.m_FilterTransmissionR * 255), (int)(condFilter.m_FilterTransmissionG * 255), (int)(condFilter.m_FilterTransmissionB * 255));
                     m_ConfigColorSpuit.BackColor = m_ConfigColorDlg.BackColor;
                 }
                 else
@@ -1114,13 +1111,11 @@ namespace RandomPlayer
             {
                 // The blank first row carries -1, which SetColorTemplate treats as a reset to
                 // defaults.
-                object[] value1 = { -1, "" };
-                table.Rows.Add(value1);
+                table.Rows.Add(-1, "");
             }
             for (int i = 0; i < Globals.s_ColorTemplates.Length; ++i)
             {
-                object[] value1 = { i, Utility.GetString(Globals.s_ColorTemplates[i].m_Name) };
-                table.Rows.Add(value1);
+                table.Rows.Add(i, Utility.GetString(Globals.s_ColorTemplates[i].m_Name));
             }
 
             if(Globals.s_Config.m_ColorTemplates != null)
@@ -1139,8 +1134,7 @@ namespace RandomPlayer
                     // is then rebuilt in that sorted order.
                     Array.Sort(SortData, new CompString());
                     ColorTemplate[] array = Globals.s_Config.m_ColorTemplates;
-                    int arrLen = array.Length;
-                    ColorTemplate[] temp = new ColorTemplate[arrLen];
+                    ColorTemplate[] temp = new ColorTemplate[array.Length];
                     for (int i = 0; i < Globals.s_Config.m_ColorTemplates.Length; i++)
                     {
                         temp[i] = array[SortData[i].index];
@@ -1152,8 +1146,7 @@ namespace RandomPlayer
                 {
                     // User presets get values offset by 6 so they never collide with the built-in
                     // indices or the blank row's -1.
-                    object[] value1 = { i + 6, Utility.GetString(Globals.s_Config.m_ColorTemplates[i].m_Name) };
-                    table.Rows.Add(value1);
+                    table.Rows.Add(i + 6, Utility.GetString(Globals.s_Config.m_ColorTemplates[i].m_Name));
                 }
             }
             return table;
@@ -1454,10 +1447,9 @@ namespace RandomPlayer
                 break;
             case Constant.BT_CONFIG_OPEN_C:
                 {
-                    int vId2 = (Int32)m_ConfigControl.Tag;
-                    bool open = !Globals.s_CurrentPlaylist.m_MVP[vId2].m_FilterColorAttributeOpen;
-                    int vId3 = (Int32)m_ConfigControl.Tag;
-                    Globals.s_CurrentPlaylist.m_MVP[vId3].m_FilterColorAttributeOpen = open;
+                    int configVid = (Int32)m_ConfigControl.Tag;
+                    bool open = !Globals.s_CurrentPlaylist.m_MVP[configVid].m_FilterColorAttributeOpen;
+                    Globals.s_CurrentPlaylist.m_MVP[configVid].m_FilterColorAttributeOpen = open;
                     UpdateConfigControl(false);
                     break;
                 }

@@ -71,7 +71,7 @@ namespace RandomPlayer
     /// <summary>再生スタイル</summary>
     public static class SC_CONVERT_STYLE
     {
-        /// <summary>クロマキー(Conversion の StyleMain)</summary>
+        /// <summary>クロマキー</summary>
         public const int DYNAMIC = 2;
     }
 

@@ -217,7 +217,7 @@ namespace RandomPlayer
       Globals.s_CanvasSizeY = Globals.s_Canvas.Height;
 
       bool split = false;
-      if (playlist.m_Style == StyleMain)
+      if (playlist.m_Style == SC_CONVERT_STYLE.DYNAMIC)
       {
         NoSplit();
       }
@@ -324,7 +324,7 @@ namespace RandomPlayer
           videoControl.m_Time1.Text = "";
           videoControl.m_Time2.Text = "";
         }
-        if (Globals.s_CurrentPlaylist.m_Style != StyleMain)
+        if (Globals.s_CurrentPlaylist.m_Style != SC_CONVERT_STYLE.DYNAMIC)
         {
           videoControl.m_Label2.Text = videoParam.filePath == null ? "" : Path.GetFileName(videoParam.filePath);
         }

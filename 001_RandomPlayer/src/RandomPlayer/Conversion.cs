@@ -132,11 +132,6 @@ namespace RandomPlayer
     private const int StateNoSplitMain = 256;
     private const int StateNoSplitSub = 512;
     private const int StateLayoutMask = 963;   // 配置関係のフラグ全部
-    // スプリットモード
-    private const int SplitModeHorizontalUp = 33685504;
-    private const int SplitModeVerticalLeft = 33816576;
-    // プレイバックスタイル
-    private const int StyleMain = 2;
 
     public string m_DebugMsg1;
     public string m_DebugMsg2;
@@ -300,7 +295,7 @@ namespace RandomPlayer
       videoControl.m_State = videoControl.m_State | StateLeftEdge;
       videoControl = m_VideoParams[id].videoControl;
       videoControl.m_State = videoControl.m_State | StateSplitMain;
-      if (Globals.s_CurrentPlaylist.m_SplitMode == SplitModeHorizontalUp)
+      if (Globals.s_CurrentPlaylist.m_SplitMode == SC_SPLIT_MODE.HORIZONTAL_UP)
       { // 上
         height = Globals.s_Canvas.Height;
         // For the top split the ratio is the main tile's share of the height; for the bottom split
@@ -324,7 +319,7 @@ namespace RandomPlayer
       int y = 0; // 行 上から
       // The small tiles start below the main tile in the top split and at the top of the canvas
       // otherwise.
-      if (Globals.s_CurrentPlaylist.m_SplitMode == SplitModeHorizontalUp)
+      if (Globals.s_CurrentPlaylist.m_SplitMode == SC_SPLIT_MODE.HORIZONTAL_UP)
       {
         y = top;
       }
@@ -349,7 +344,7 @@ namespace RandomPlayer
         }
         // Bottom edge flags go to the small tiles only in the top split, since in the bottom split
         // the main tile holds the bottom.
-        if (l_Row == (splitInfo.row - 1) && Globals.s_CurrentPlaylist.m_SplitMode == SplitModeHorizontalUp)
+        if (l_Row == (splitInfo.row - 1) && Globals.s_CurrentPlaylist.m_SplitMode == SC_SPLIT_MODE.HORIZONTAL_UP)
         {
           videoControl = m_VideoParams[num].videoControl;
           videoControl.m_State = videoControl.m_State | StateBottomEdge;
@@ -392,7 +387,7 @@ namespace RandomPlayer
       videoControl.m_State = videoControl.m_State | StateBottomEdge;
       videoControl = m_VideoParams[id].videoControl;
       videoControl.m_State = videoControl.m_State | StateSplitMain;
-      if (Globals.s_CurrentPlaylist.m_SplitMode == SplitModeVerticalLeft)
+      if (Globals.s_CurrentPlaylist.m_SplitMode == SC_SPLIT_MODE.VERTICAL_LEFT)
       { // 左
         width = Globals.s_Canvas.Width;
         // For the left split the ratio is the main tile's share of the width; for the right split
@@ -415,7 +410,7 @@ namespace RandomPlayer
       int y = 0;   // 上位置
       int x = 0;   // 左位置
       r_width = Globals.s_Canvas.Width;
-      if (Globals.s_CurrentPlaylist.m_SplitMode == SplitModeVerticalLeft)
+      if (Globals.s_CurrentPlaylist.m_SplitMode == SC_SPLIT_MODE.VERTICAL_LEFT)
       {
         // In the left split the small tiles start to the right of the main tile, and each new row
         // returns there rather than to 0.
@@ -461,7 +456,7 @@ namespace RandomPlayer
         else
         {
           y = y + splitInfo.height;
-          if (Globals.s_CurrentPlaylist.m_SplitMode == SplitModeVerticalLeft)
+          if (Globals.s_CurrentPlaylist.m_SplitMode == SC_SPLIT_MODE.VERTICAL_LEFT)
           {
             x = invodiWidth;
           }
@@ -784,11 +779,11 @@ namespace RandomPlayer
       { // 最終的な抑え
         ResetMemoryVideoParam();
       }
-      if (Globals.s_CurrentPlaylist.m_Style != StyleMain && Globals.s_CurrentPlaylist.m_MVP[0].m_FilterId == 1)
+      if (Globals.s_CurrentPlaylist.m_Style != SC_CONVERT_STYLE.DYNAMIC && Globals.s_CurrentPlaylist.m_MVP[0].m_FilterId == 1)
       {
         ResetMemoryVideoParam();
       }
-      if (Globals.s_CurrentPlaylist.m_Style == StyleMain)
+      if (Globals.s_CurrentPlaylist.m_Style == SC_CONVERT_STYLE.DYNAMIC)
       { // 　プレイバックスタイルがメインモードだったら、フィルターが変化していたら，元のフィルター
         if (Globals.s_CurrentPlaylist.m_MVP[0].m_FilterId != 1)
         {

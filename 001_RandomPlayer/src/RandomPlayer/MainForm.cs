@@ -226,16 +226,15 @@ namespace RandomPlayer
 
             //タイトル
             FileVersionInfo ver = FileVersionInfo.GetVersionInfo(Assembly.GetExecutingAssembly().Location);
-            int buildno = ver.FileBuildPart; int midle = ver.FileMinorPart; int major = ver.FileMajorPart;
-            Text = ver.ProductName + " [Ver " + major.ToString() + "." + midle.ToString() + "." + buildno.ToString() + "]";
+            Text = ver.ProductName + " [Ver " + ver.FileMajorPart.ToString() + "." + ver.FileMinorPart.ToString() + "." + ver.FileBuildPart.ToString() + "]";
 
             // The background threads start only after the UI and controls are built.
             Module1.s_ThreadEnd = false;
-            m_RefreshThread = new System.Threading.Thread(new ParameterizedThreadStart(Module1.aaz));
+            m_RefreshThread = new System.Threading.Thread(new ParameterizedThreadStart(Module1.RefreshThread));
             m_RefreshThread.Priority = ThreadPriority.Normal;
             m_RefreshThread.Start();
 
-            m_LowestThread = new System.Threading.Thread(new ParameterizedThreadStart(Module1.abb));
+            m_LowestThread = new System.Threading.Thread(new ParameterizedThreadStart(Module1.LowestThread));
             m_LowestThread.Priority = ThreadPriority.Lowest;
             m_LowestThread.Start();
 
@@ -540,9 +539,9 @@ namespace RandomPlayer
         public void InitUiStart()
         {
             // The start page text is filled only once.
-            if (Module1.ri == false)
+            if (Module1.s_StartPageInitialized == false)
             {
-                Module1.ri = true;
+                Module1.s_StartPageInitialized = true;
                 ui_Tab4_Info.Text = Utility.GetString("rs_Start_Info");
                 ui_Tab4_Message.Text = Utility.GetString("rs_Start_Message");
             }
@@ -843,9 +842,9 @@ namespace RandomPlayer
         {
             // The flag makes the grid fill only once. Later visits keep the cell values already
             // edited on screen.
-            if (Module1.rk == false)
+            if (Module1.s_HotKeyPageInitialized == false)
             {
-                Module1.rk = true;
+                Module1.s_HotKeyPageInitialized = true;
 
                 ui_Tab2_Info.Text = Utility.GetString("rs_Command_Info");
 
@@ -897,9 +896,9 @@ namespace RandomPlayer
         //ページ初期化
         public void InitUiConfiguration()
         {
-            if (Module1.rj == false)
+            if (Module1.s_ConfigurationPageInitialized == false)
             {
-                Module1.rj = true;
+                Module1.s_ConfigurationPageInitialized = true;
 
                 ui_Tab3_Info.Text = Utility.GetString("rs_Setting_Info");
             }
@@ -911,11 +910,11 @@ namespace RandomPlayer
         {
             // The first call only marks loading as done. Later calls first save the playlist being
             // left, so switching playlists keeps unsaved edits.
-            if (Module1.rm)
+            if (Module1.s_PlaylistLoaded)
             {
                 SetConfig();
             }
-            Module1.rm = true;
+            Module1.s_PlaylistLoaded = true;
             if (index != -1)
             {
                 Globals.s_Config.m_SelectedPlaylist = index;
@@ -1014,37 +1013,23 @@ namespace RandomPlayer
             // 言語
             ui_Language.SelectedIndex = Globals.s_Config.m_Language;
             // 基本設定
-            int jumpForward_1 = Globals.s_Config.m_JumpForward_1;
-            ui_JumpForward1.Text = jumpForward_1.ToString();
-            int jumpForward_2 = Globals.s_Config.m_JumpForward_2;
-            ui_JumpForward2.Text = jumpForward_2.ToString();
-            int jumpForward_3 = Globals.s_Config.m_JumpForward_3;
-            ui_JumpForward3.Text = jumpForward_3.ToString();
-            int jumpForward_4 = Globals.s_Config.m_JumpForward_4;
-            ui_JumpForward4.Text = jumpForward_4.ToString();
-            int jumpForward_5 = Globals.s_Config.m_JumpForward_5;
-            ui_JumpForward5.Text = jumpForward_5.ToString();
-            int jumpBackward_1 = Globals.s_Config.m_JumpBackward_1;
-            ui_JumpBackward1.Text = jumpBackward_1.ToString();
-            int jumpBackward_2 = Globals.s_Config.m_JumpBackward_2;
-            ui_JumpBackward2.Text = jumpBackward_2.ToString();
-            int jumpBackward_3 = Globals.s_Config.m_JumpBackward_3;
-            ui_JumpBackward3.Text = jumpBackward_3.ToString();
-            int jumpBackward_4 = Globals.s_Config.m_JumpBackward_4;
-            ui_JumpBackward4.Text = jumpBackward_4.ToString();
-            int jumpBackward_5 = Globals.s_Config.m_JumpBackward_5;
-            ui_JumpBackward5.Text = jumpBackward_5.ToString();
+            ui_JumpForward1.Text = Globals.s_Config.m_JumpForward_1.ToString();
+            ui_JumpForward2.Text = Globals.s_Config.m_JumpForward_2.ToString();
+            ui_JumpForward3.Text = Globals.s_Config.m_JumpForward_3.ToString();
+            ui_JumpForward4.Text = Globals.s_Config.m_JumpForward_4.ToString();
+            ui_JumpForward5.Text = Globals.s_Config.m_JumpForward_5.ToString();
+            ui_JumpBackward1.Text = Globals.s_Config.m_JumpBackward_1.ToString();
+            ui_JumpBackward2.Text = Globals.s_Config.m_JumpBackward_2.ToString();
+            ui_JumpBackward3.Text = Globals.s_Config.m_JumpBackward_3.ToString();
+            ui_JumpBackward4.Text = Globals.s_Config.m_JumpBackward_4.ToString();
+            ui_JumpBackward5.Text = Globals.s_Config.m_JumpBackward_5.ToString();
             ui_Autohide.Checked = Globals.s_Config.m_Autohide;
-            int autohideS = Globals.s_Config.m_AutohideS;
-            ui_AutohideS.Text = autohideS.ToString();
+            ui_AutohideS.Text = Globals.s_Config.m_AutohideS.ToString();
             ui_AllShow.Checked = Globals.s_Config.m_AllShow;
             // サムネイル設定
-            int thumbnailInterval = Globals.s_Config.m_ThumbnailInterval;
-            ui_ThumbnailInterval.Text = thumbnailInterval.ToString();
-            int thumbnailWidth = Globals.s_Config.m_ThumbnailWidth;
-            ui_ThumbnailWidth.Text = thumbnailWidth.ToString();
-            int thumbnailHeight = Globals.s_Config.m_ThumbnailHeight;
-            ui_ThumbnailHeight.Text = thumbnailHeight.ToString();
+            ui_ThumbnailInterval.Text = Globals.s_Config.m_ThumbnailInterval.ToString();
+            ui_ThumbnailWidth.Text = Globals.s_Config.m_ThumbnailWidth.ToString();
+            ui_ThumbnailHeight.Text = Globals.s_Config.m_ThumbnailHeight.ToString();
             // スタートアップ
             ui_Startup.Checked = Globals.s_Config.m_Startup;
 
@@ -1247,9 +1232,9 @@ namespace RandomPlayer
         //ページ初期化
         public void InitUiPlay()
         {
-            if (Module1.rl == false)
+            if (Module1.s_PlayPageInitialized == false)
             {
-                Module1.rl = true;
+                Module1.s_PlayPageInitialized = true;
 
                 ui_Folders.TopLeftHeaderCell.Value = "";
                 ui_Folders.RowCount = 1;

@@ -42,8 +42,8 @@ namespace RandomPlayer
 			m_Style = 1;
 			// Index into the clip lengths, so 2 means 15 seconds; 3 plays the whole video.
 			m_VideoLength = 2;      //0=5秒 1=10秒 2=15秒 3=フルレングス
-			m_SplitMode = 33619968; //初期化時に決定
-			m_SplitModeOld = 33685504; //初期化時に決定
+			m_SplitMode = SC_SPLIT_MODE.NORMAL; //初期化時に決定
+			m_SplitModeOld = SC_SPLIT_MODE.HORIZONTAL_UP; //初期化時に決定
 			m_SplitVid = 0;
 			// Each pair of split proportions adds up to 1: 0.7 + 0.3 for the top and bottom, and
 			// 0.7 + 0.3 for the left and right.

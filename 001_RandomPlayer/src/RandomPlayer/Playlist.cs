@@ -34,8 +34,8 @@ namespace RandomPlayer {
 			m_PlayTerget = 0;
 			m_Style = 1;
 			m_VideoLength = 2;
-			m_SplitMode = 33619968;
-			m_SplitModeOld = 33685504;
+			m_SplitMode = SC_SPLIT_MODE.NORMAL;
+			m_SplitModeOld = SC_SPLIT_MODE.HORIZONTAL_UP;
 			m_SplitVid = 0;
 			// Each pair of split ratios sums to 1.0, for example 0.7 up and 0.3 under.
 			m_SplitHorizontal_Up = 0.7;

@@ -69,14 +69,14 @@ namespace RandomPlayer
         }
 
         /// <summary>
-        /// Builds the filter panel once. The Module1.qq flag guards a second call, which would
-        /// otherwise add a second panel to the main form.
+        /// Builds the filter panel once. The Module1.s_FilterConfigControlInitialized flag guards a
+        /// second call, which would otherwise add a second panel to the main form.
         /// </summary>
         public void InitUiFilterConfigControl()
         {
-            if (!Module1.qq)
+            if (!Module1.s_FilterConfigControlInitialized)
             {
-                Module1.qq = true;
+                Module1.s_FilterConfigControlInitialized = true;
                 m_FilterSelect = new ComboBox();
                 m_FilterSelect.SelectedIndexChanged += new EventHandler(FilterSelect_SelectedIndexChanged);
                 m_FilterSelect.Width = 200;
@@ -107,47 +107,39 @@ namespace RandomPlayer
                 label.AutoSize = true;
                 label.Text = "Id";
                 flowLayoutPanel.Controls.Add(label);
-                TextBox textBox = new TextBox();
-                m_FilterId = textBox;
+                m_FilterId = new TextBox();
                 m_FilterId.Width = 50;
                 flowLayoutPanel.Controls.Add(m_FilterId);
                 Label label2 = new Label();
                 label2.AutoSize = true;
                 label2.Text = "Name";
                 flowLayoutPanel.Controls.Add(label2);
-                TextBox textBox2 = new TextBox();
-                m_FilterName = textBox2;
+                m_FilterName = new TextBox();
                 m_FilterName.Width = 200;
                 flowLayoutPanel.Controls.Add(m_FilterName);
                 Label label3 = new Label();
                 label3.AutoSize = true;
                 label3.Text = "Options";
                 flowLayoutPanel.Controls.Add(label3);
-                TextBox textBox3 = new TextBox();
-                m_FilterOptions = textBox3;
+                m_FilterOptions = new TextBox();
                 m_FilterOptions.Width = 50;
                 flowLayoutPanel.Controls.Add(m_FilterOptions);
                 Label label4 = new Label();
                 label4.AutoSize = true;
                 label4.Text = "TimeLag";
                 flowLayoutPanel.Controls.Add(label4);
-                TextBox textBox4 = new TextBox();
-                m_FilterTimeLag = textBox4;
+                m_FilterTimeLag = new TextBox();
                 m_FilterTimeLag.Width = 50;
                 flowLayoutPanel.Controls.Add(m_FilterTimeLag);
                 m_FilterMethods = CreateDataGridView("Methods");
                 m_FilterVariable = CreateDataGridView("Variable");
-                Button button = AddControls.CreateButton(134283264, 1, null, "Adapt");
-                m_FilterAdapt = button;
+                m_FilterAdapt = AddControls.CreateButton(Constant.BT_FILTER_RESET, 1, null, "Adapt");
                 m_FilterAdapt.Width = 100;
-                Button button2 = AddControls.CreateButton(134348800, 1, null, "OK");
-                m_FilterOk = button2;
+                m_FilterOk = AddControls.CreateButton(Constant.BT_FILTER_SAVE, 1, null, "OK");
                 m_FilterOk.Width = 100;
                 m_FilterControl = new TableLayoutPanel();
-                System.Drawing.Size size = new System.Drawing.Size(1200, 500);
-                m_FilterControl.Size = size;
-                System.Drawing.Color backColor = System.Drawing.Color.FromArgb(255, 153, 153, 153);
-                m_FilterControl.BackColor = backColor;
+                m_FilterControl.Size = new System.Drawing.Size(1200, 500);
+                m_FilterControl.BackColor = System.Drawing.Color.FromArgb(255, 153, 153, 153);
                 m_FilterControl.Font = new System.Drawing.Font("MS UI Gothic", 9f);
                 m_FilterControl.Dock = DockStyle.Right;
                 m_FilterControl.ColumnCount = 2;
@@ -266,19 +258,14 @@ namespace RandomPlayer
                 return;
             }
             // Combo index minus one is the config index, because item 0 is "New Filter".
-            int num = m_FilterSelect.SelectedIndex - 1;
-            FilterConfig obj = Globals.s_SystemConfig.m_FilterConfigs[num];
-            int mFilterId = obj.m_FilterId;
-            m_FilterId.Text = mFilterId.ToString();
-            m_FilterName.Text = obj.m_FilterName;
-            int mOptions = obj.m_Options;
-            m_FilterOptions.Text = mOptions.ToString();
-            int mTimeLag = obj.m_TimeLag;
-            m_FilterTimeLag.Text = mTimeLag.ToString();
-            int num2 = m_FilterSelect.SelectedIndex - 1;
-            LoadFilterConfig(m_FilterMethods, Globals.s_SystemConfig.m_FilterConfigs[num2].m_Methods);
-            int num3 = m_FilterSelect.SelectedIndex - 1;
-            LoadFilterConfig(m_FilterVariable, Globals.s_SystemConfig.m_FilterConfigs[num3].m_VariableMethods);
+            int index = m_FilterSelect.SelectedIndex - 1;
+            FilterConfig filterConfig = Globals.s_SystemConfig.m_FilterConfigs[index];
+            m_FilterId.Text = filterConfig.m_FilterId.ToString();
+            m_FilterName.Text = filterConfig.m_FilterName;
+            m_FilterOptions.Text = filterConfig.m_Options.ToString();
+            m_FilterTimeLag.Text = filterConfig.m_TimeLag.ToString();
+            LoadFilterConfig(m_FilterMethods, Globals.s_SystemConfig.m_FilterConfigs[index].m_Methods);
+            LoadFilterConfig(m_FilterVariable, Globals.s_SystemConfig.m_FilterConfigs[index].m_VariableMethods);
         }
 
         /// <summary>

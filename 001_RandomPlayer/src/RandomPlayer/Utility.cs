@@ -108,14 +108,14 @@ namespace RandomPlayer
             // dotSize square.
             if (dotSize != -1)
             {
-                Bitmap img2 = new Bitmap(dotSize, dotSize, PixelFormat.Format32bppArgb);
-                Graphics gg = Graphics.FromImage(img2);
+                Bitmap tile = new Bitmap(dotSize, dotSize, PixelFormat.Format32bppArgb);
+                Graphics tileGraphics = Graphics.FromImage(tile);
                 // Low interpolation keeps the shrunken tile close to its source pixels rather than
                 // smoothing them.
-                gg.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.Low;
-                gg.DrawImage(bmp, 0, 0, dotSize, dotSize);
-                gg.Dispose();
-                src = img2;
+                tileGraphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.Low;
+                tileGraphics.DrawImage(bmp, 0, 0, dotSize, dotSize);
+                tileGraphics.Dispose();
+                src = tile;
                 w = dotSize;
                 h = dotSize;
 
@@ -403,37 +403,37 @@ namespace RandomPlayer
             double scale;
             int h;
             int w;
-            double iW;
+            double height;
             int x;
             int y;
-            double x2;
-            double y2;
-            double temp;
-            double ib = (double)(int)beforeW;
-            double d = 1d / ib;
-            temp = (double)afterW * d;
-            iW = (double)(int)beforeH;
-            y2 = 1d / iW;
-            x2 = (double)(int)afterH * y2;
-            if (x2 > temp)
+            double scaleH;
+            double inverseHeight;
+            double scaleW;
+            double width = (double)beforeW;
+            double inverseWidth = 1d / width;
+            scaleW = (double)afterW * inverseWidth;
+            height = (double)beforeH;
+            inverseHeight = 1d / height;
+            scaleH = (double)afterH * inverseHeight;
+            if (scaleH > scaleW)
             {
-                scale = temp;
+                scale = scaleW;
             }
             else
             {
-                scale = x2;
+                scale = scaleH;
             }
             // An n of 1 or less means no rounding: plain truncated scaling.
             if (n <= 1)
             {
-                *outW = (int)(ib * scale);
-                *outH = (int)(iW * scale);
+                *outW = (int)(width * scale);
+                *outH = (int)(height * scale);
             }
             else
             {
                 while (true)
                 {
-                    x = (int)(ib * scale);
+                    x = (int)(width * scale);
                     w = x;
                     // Rounds down to the nearest multiple of n by stepping one at a time.
                     while (w % n != 0)
@@ -442,9 +442,9 @@ namespace RandomPlayer
                     }
                     if (x != w)
                     {
-                        scale = (double)w * d;
+                        scale = (double)w * inverseWidth;
                     }
-                    y = (int)(iW * scale);
+                    y = (int)(height * scale);
                     h = y;
                     while (h % n != 0)
                     {
@@ -457,7 +457,7 @@ namespace RandomPlayer
                     {
                         break;
                     }
-                    scale = (double)h * y2;
+                    scale = (double)h * inverseHeight;
                 }
                 *outW = w;
                 *outH = h;
@@ -472,28 +472,28 @@ namespace RandomPlayer
             int w;
             double scale;
             int h;
-            double iW;
+            double height;
             int scaledW;
-            double d = 1d / ((double)(int)beforeW);
-            double x2 = (double)(int)afterW * d;
-            iW = (double)(int)beforeH;
-            double y2 = (double)(int)afterH / iW;
-            if (y2 > x2)
+            double inverseWidth = 1d / (double)beforeW;
+            double scaleW = (double)afterW * inverseWidth;
+            height = (double)beforeH;
+            double scaleH = (double)afterH / height;
+            if (scaleH > scaleW)
             {
-                scale = x2;
+                scale = scaleW;
             }
             else
             {
-                scale = y2;
+                scale = scaleH;
             }
             if (n <= 1)
             {
-                *outW = (int)((double)(int)beforeW * scale);
-                *outH = (int)(iW * scale);
+                *outW = (int)((double)beforeW * scale);
+                *outH = (int)(height * scale);
             }
             else
             {
-                scaledW = (int)((double)(int)beforeW * scale);
+                scaledW = (int)((double)beforeW * scale);
                 w = scaledW;
                 while (w % n != 0)
                 {
@@ -503,9 +503,9 @@ namespace RandomPlayer
                 // follows the rounded width.
                 if (scaledW != w)
                 {
-                    scale = (double)w * d;
+                    scale = (double)w * inverseWidth;
                 }
-                int scaledH = (int)(iW * scale);
+                int scaledH = (int)(height * scale);
                 h = scaledH;
                 while (h % n != 0)
                 {

@@ -59,8 +59,7 @@ namespace RandomPlayer
 
         public static void VideoControl_SeekBar(int vId, double rate)
         {
-            VideoParam videoParam = Globals.s_Conv.m_VideoParams[vId];
-            Globals.s_Conv.SetSeekTime(vId, (int)(rate * videoParam.CS1_SorceSecond * 1000));
+            Globals.s_Conv.SetSeekTime(vId, (int)(rate * Globals.s_Conv.m_VideoParams[vId].CS1_SorceSecond * 1000));
         }
 
         public static void VideoControl_Shuffle(int vId)

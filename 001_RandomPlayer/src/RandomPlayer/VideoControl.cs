@@ -99,8 +99,7 @@ namespace RandomPlayer
                     // Ids are zero-based but shown one-based, so id 0 is labelled with 1.
                     int number = id + 1;
                     this.m_Label1.Text = Utility.GetString("rs_Control_Sub") + number.ToString();
-                    int tipNumber = number;
-                    Globals.s_ToolTip.SetToolTip(this.m_Label1, Utility.GetString("rs_ToolTip_Sub").Replace("{0}", tipNumber.ToString()));
+                    Globals.s_ToolTip.SetToolTip(this.m_Label1, Utility.GetString("rs_ToolTip_Sub").Replace("{0}", number.ToString()));
                 }
             }
             this.m_Label2 = AddControls.CreateLabel("", 10f);
@@ -678,13 +677,11 @@ namespace RandomPlayer
             // own video's mute.
             if ((vId != -1) && !Globals.s_Conv.m_VideoParams[vId].videoControl.m_MainControl)
             {
-                bool flag = !Globals.s_CurrentPlaylist.m_MVP[vId].m_SoundMute;
-                Module1.ApplyVideoMute(vId, flag);
+                Module1.ApplyVideoMute(vId, !Globals.s_CurrentPlaylist.m_MVP[vId].m_SoundMute);
             }
             else
             {
-                bool flag2 = !Globals.s_Config.m_SoundBaseMute;
-                Module1.ApplyBaseMute(flag2, true);
+                Module1.ApplyBaseMute(!Globals.s_Config.m_SoundBaseMute, true);
             }
         }
 
@@ -750,10 +747,7 @@ namespace RandomPlayer
 
         public static void VideoControl_MouseMove()
         {
-            Point point = Cursor.Position;
-            Point point2 = Cursor.Position;
-            Point cursorPosition = new Point(point2.X, point.Y);
-            Point clientPoint = Globals.s_MainForm.PointToClient(cursorPosition);
+            Point clientPoint = Globals.s_MainForm.PointToClient(Cursor.Position);
             // Nothing changes with a single video, or while the volume popup is open and the
             // all-video bar is active.
             if ((Globals.s_Conv.m_VideoLength != 1) && ((Globals.s_Conv.m_ActiveVid != -1) || !Globals.s_AddControls.m_VolumeControl.Visible))
