@@ -162,10 +162,10 @@ namespace RandomPlayer
             Command[] ret;
             int i;
             int j;
-            Command cd;
-            Command cdKey;
-            Command loadCdKey;
-            Command loadCd;
+            Command secondary;
+            Command primary;
+            Command loaded;
+            Command definition;
 
             ret = new Command[Globals.COMMAND_MAX];
             // The definitions are built once and cached in a static; later calls reuse them, so
@@ -192,8 +192,8 @@ namespace RandomPlayer
                 ret[i].individual = s_Define[i].individual;
                 CopyCommandId(ret[i], ret[i + 1]);
 
-                cdKey = null;
-                cd = null;
+                primary = null;
+                secondary = null;
 
                 if (loadData != null)
                 {
@@ -205,18 +205,18 @@ namespace RandomPlayer
                         // the first saved entry with that id fills the primary slot and the second
                         // fills the secondary slot. A third or later entry with the same id is
                         // ignored, and saved entries whose id matches no definition are dropped.
-                        loadCd = s_Define[i];
-                        loadCdKey = loadData[j];
+                        definition = s_Define[i];
+                        loaded = loadData[j];
 
-                        if (loadCdKey.id == loadCd.id)
+                        if (loaded.id == definition.id)
                         {
-                            if (cdKey == null)
+                            if (primary == null)
                             {
-                                cdKey = loadCdKey;
+                                primary = loaded;
                             }
                             else
                             {
-                                cd = loadData[j];
+                                secondary = loadData[j];
                                 break;
                             }
                         }
@@ -226,9 +226,9 @@ namespace RandomPlayer
 
                 // With no saved entry for this id the default binding is copied, text included; a
                 // saved entry gets its text rebuilt, because text is XmlIgnore and is not stored.
-                if (cdKey != null)
+                if (primary != null)
                 {
-                    CopyCommand(cdKey, ret[i]);
+                    CopyCommand(primary, ret[i]);
                     SetCommandText(ret[i]);
                 }
                 else
@@ -238,9 +238,9 @@ namespace RandomPlayer
 
                 // If only one saved entry matched, the secondary slot falls back to its default
                 // rather than staying empty.
-                if (cd != null)
+                if (secondary != null)
                 {
-                    CopyCommand(cd, ret[i + 1]);
+                    CopyCommand(secondary, ret[i + 1]);
                     SetCommandText(ret[i + 1]);
                 }
                 else

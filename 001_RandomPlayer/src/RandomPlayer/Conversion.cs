@@ -187,27 +187,21 @@ namespace RandomPlayer
 
     public void NoSplit()
     {
-      VideoControl videoControl;
       for (int i = 0; i < m_VideoLength; i++)
       {
-        videoControl = m_VideoParams[i].videoControl;
         // Clear every layout bit first; the later ORs only add bits, so stale edge or split flags
         // from an earlier layout would otherwise remain.
-        videoControl.m_State = videoControl.m_State & ~StateLayoutMask;
+        m_VideoParams[i].videoControl.m_State &= ~StateLayoutMask;
         // 通常状態にする
-        videoControl = m_VideoParams[i].videoControl;
-        videoControl.m_State = videoControl.m_State | StateLeftEdge;
-        videoControl = m_VideoParams[i].videoControl;
-        videoControl.m_State = videoControl.m_State | StateBottomEdge;
+        m_VideoParams[i].videoControl.m_State |= StateLeftEdge;
+        m_VideoParams[i].videoControl.m_State |= StateBottomEdge;
         if (i == 0)
         {
-          videoControl = m_VideoParams[0].videoControl;
-          videoControl.m_State = videoControl.m_State | StateNoSplitMain;
+          m_VideoParams[0].videoControl.m_State |= StateNoSplitMain;
         }
         else
         {
-          videoControl = m_VideoParams[i].videoControl;
-          videoControl.m_State = videoControl.m_State | StateNoSplitSub;
+          m_VideoParams[i].videoControl.m_State |= StateNoSplitSub;
         }
         // In this mode every tile is set to the whole canvas and marked as both left and bottom
         // edge, so they all overlap; only tile 0 carries the main flag.
@@ -217,7 +211,6 @@ namespace RandomPlayer
 
     public void SplitNormal()
     {
-      VideoControl videoControl;
       int row, col;
       int width, height;
       if (Globals.s_CurrentPlaylist.m_Style == 0)
@@ -253,19 +246,16 @@ namespace RandomPlayer
           {
             break;
           }
-          videoControl = m_VideoParams[l_Video].videoControl;
-          videoControl.m_State = videoControl.m_State & ~StateLayoutMask;
+          m_VideoParams[l_Video].videoControl.m_State &= ~StateLayoutMask;
           // 通常状態にする
           if (l_Col == 0)
           {
-            videoControl = m_VideoParams[l_Video].videoControl;
-            videoControl.m_State = videoControl.m_State | StateLeftEdge;
+            m_VideoParams[l_Video].videoControl.m_State |= StateLeftEdge;
           }
           // Only tiles in the last grid row get the bottom edge flag.
           if (l_Row == row - 1)
           {
-            videoControl = m_VideoParams[l_Video].videoControl;
-            videoControl.m_State = videoControl.m_State | StateBottomEdge;
+            m_VideoParams[l_Video].videoControl.m_State |= StateBottomEdge;
           }
           SetSize(l_Video, l_Left, l_Top, height, width);
 
@@ -279,7 +269,6 @@ namespace RandomPlayer
 
     public void SplitHorizontal(int id)
     {
-      VideoControl videoControl;
       int width, height;
       int top;
       int l_Top;
@@ -288,13 +277,10 @@ namespace RandomPlayer
       width = Globals.s_Canvas.Width;
       SplitInfo splitInfo;
       l_Top = 0;
-      videoControl = m_VideoParams[id].videoControl;
-      videoControl.m_State = videoControl.m_State & ~StateLayoutMask;
+      m_VideoParams[id].videoControl.m_State &= ~StateLayoutMask;
       // 通常状態にする
-      videoControl = m_VideoParams[id].videoControl;
-      videoControl.m_State = videoControl.m_State | StateLeftEdge;
-      videoControl = m_VideoParams[id].videoControl;
-      videoControl.m_State = videoControl.m_State | StateSplitMain;
+      m_VideoParams[id].videoControl.m_State |= StateLeftEdge;
+      m_VideoParams[id].videoControl.m_State |= StateSplitMain;
       if (Globals.s_CurrentPlaylist.m_SplitMode == SC_SPLIT_MODE.HORIZONTAL_UP)
       { // 上
         height = Globals.s_Canvas.Height;
@@ -308,8 +294,7 @@ namespace RandomPlayer
         top = (int)((1 - Globals.s_CurrentPlaylist.m_SplitHorizontal_Under) * height);
         // Places the main tile against the bottom of the canvas.
         l_Top = Globals.s_Canvas.Height - top;
-        videoControl = m_VideoParams[id].videoControl;
-        videoControl.m_State = videoControl.m_State | StateBottomEdge;
+        m_VideoParams[id].videoControl.m_State |= StateBottomEdge;
       }
       SetSize(id, 0, l_Top, top, width);
 
@@ -334,20 +319,17 @@ namespace RandomPlayer
         { // すでに処理済み
           continue;
         }
-        videoControl = m_VideoParams[num].videoControl;
-        videoControl.m_State = videoControl.m_State & ~StateLayoutMask;
+        m_VideoParams[num].videoControl.m_State &= ~StateLayoutMask;
         // 通常状態にする
         if (l_Left == 0)
         {
-          videoControl = m_VideoParams[num].videoControl;
-          videoControl.m_State = videoControl.m_State | StateLeftEdge;
+          m_VideoParams[num].videoControl.m_State |= StateLeftEdge;
         }
         // Bottom edge flags go to the small tiles only in the top split, since in the bottom split
         // the main tile holds the bottom.
         if (l_Row == (splitInfo.row - 1) && Globals.s_CurrentPlaylist.m_SplitMode == SC_SPLIT_MODE.HORIZONTAL_UP)
         {
-          videoControl = m_VideoParams[num].videoControl;
-          videoControl.m_State = videoControl.m_State | StateBottomEdge;
+          m_VideoParams[num].videoControl.m_State |= StateBottomEdge;
         }
         SetSize(num, l_Left, y, splitInfo.height, splitInfo.width);
 
@@ -372,41 +354,36 @@ namespace RandomPlayer
 
     public void SplitVertical(int id)
     {
-      VideoControl videoControl;
-      int width, height;
+      int width;
       int r_width;
       int l_Left;    // 左位置
-      int invodiWidth;
+      int mainWidth;
       SplitInfo splitInfo;
       int l_Col;
       l_Left = 0;
-      videoControl = m_VideoParams[id].videoControl;
-      videoControl.m_State = videoControl.m_State & ~StateLayoutMask;
+      m_VideoParams[id].videoControl.m_State &= ~StateLayoutMask;
       // 通常状態にする
-      videoControl = m_VideoParams[id].videoControl;
-      videoControl.m_State = videoControl.m_State | StateBottomEdge;
-      videoControl = m_VideoParams[id].videoControl;
-      videoControl.m_State = videoControl.m_State | StateSplitMain;
+      m_VideoParams[id].videoControl.m_State |= StateBottomEdge;
+      m_VideoParams[id].videoControl.m_State |= StateSplitMain;
       if (Globals.s_CurrentPlaylist.m_SplitMode == SC_SPLIT_MODE.VERTICAL_LEFT)
       { // 左
         width = Globals.s_Canvas.Width;
         // For the left split the ratio is the main tile's share of the width; for the right split
         // it is the others' share.
-        invodiWidth = (int)(width * Globals.s_CurrentPlaylist.m_SplitVertical_Left);
-        videoControl = m_VideoParams[id].videoControl;
-        videoControl.m_State = videoControl.m_State | StateLeftEdge;
+        mainWidth = (int)(width * Globals.s_CurrentPlaylist.m_SplitVertical_Left);
+        m_VideoParams[id].videoControl.m_State |= StateLeftEdge;
       }
       else
       {   // 右
-        height = Globals.s_Canvas.Width;
-        invodiWidth = (int)((1 - Globals.s_CurrentPlaylist.m_SplitVertical_Right) * height);
+        width = Globals.s_Canvas.Width;
+        mainWidth = (int)((1 - Globals.s_CurrentPlaylist.m_SplitVertical_Right) * width);
         // Places the main tile against the right edge of the canvas.
-        l_Left = Globals.s_Canvas.Width - invodiWidth;
+        l_Left = Globals.s_Canvas.Width - mainWidth;
       }
-      SetSize(id, l_Left, 0, Globals.s_Canvas.Height, invodiWidth);
+      SetSize(id, l_Left, 0, Globals.s_Canvas.Height, mainWidth);
 
 
-      splitInfo = CalcSmallVideoSize(m_VideoLength - 1, Globals.s_Canvas.Width - invodiWidth, Globals.s_Canvas.Height);
+      splitInfo = CalcSmallVideoSize(m_VideoLength - 1, Globals.s_Canvas.Width - mainWidth, Globals.s_Canvas.Height);
       int y = 0;   // 上位置
       int x = 0;   // 左位置
       r_width = Globals.s_Canvas.Width;
@@ -414,13 +391,13 @@ namespace RandomPlayer
       {
         // In the left split the small tiles start to the right of the main tile, and each new row
         // returns there rather than to 0.
-        x = invodiWidth;
+        x = mainWidth;
       }
       else
       {
         // In the right split the small tiles must stay left of the main tile, so the wrap limit
         // shrinks to the remaining width.
-        r_width = Globals.s_Canvas.Width - invodiWidth;
+        r_width = Globals.s_Canvas.Width - mainWidth;
       }
       // リストがひとつずれる歴史的な失敗。
       l_Col = 0;
@@ -431,20 +408,17 @@ namespace RandomPlayer
         { // すでに処理済み
           continue;
         }
-        videoControl = m_VideoParams[num].videoControl;
-        videoControl.m_State = videoControl.m_State & ~StateLayoutMask;
+        m_VideoParams[num].videoControl.m_State &= ~StateLayoutMask;
         // 通常状態にする
         if (x == 0)
         {
-          videoControl = m_VideoParams[num].videoControl;
-          videoControl.m_State = videoControl.m_State | StateLeftEdge;
+          m_VideoParams[num].videoControl.m_State |= StateLeftEdge;
         }
         // l_Col counts the rows already completed in this loop, so this marks the last row as the
         // bottom edge.
         if (l_Col == (splitInfo.row - 1))
         {
-          videoControl = m_VideoParams[num].videoControl;
-          videoControl.m_State = videoControl.m_State | StateBottomEdge;
+          m_VideoParams[num].videoControl.m_State |= StateBottomEdge;
         }
         SetSize(num, x, y, splitInfo.height, splitInfo.width);
 
@@ -458,7 +432,7 @@ namespace RandomPlayer
           y = y + splitInfo.height;
           if (Globals.s_CurrentPlaylist.m_SplitMode == SC_SPLIT_MODE.VERTICAL_LEFT)
           {
-            x = invodiWidth;
+            x = mainWidth;
           }
           else
           {

@@ -20,13 +20,13 @@ namespace RandomPlayer
         }
 
         /// <summary>
-        /// Copies the header values and the steps of one thread into terget, keeping their order;
-        /// threadId 11004 takes every step. m_Methods and terget must not be null. m_FilterName and
+        /// Copies the header values and the steps of one thread into target, keeping their order;
+        /// threadId 11004 takes every step. m_Methods and target must not be null. m_FilterName and
         /// m_VariableMethods are not copied.
         /// </summary>
         public void Copy(FilterConfig terget, int threadId)
         {
-            int num2, num3;
+            int count, i;
             FilterMethod[] methods;
             int length = 0;
 
@@ -36,9 +36,9 @@ namespace RandomPlayer
             }
             else
             {
-                for (num3 = 0, methods = m_Methods, num2 = methods.Length; num3 < num2; num3++)
+                for (i = 0, methods = m_Methods, count = methods.Length; i < count; i++)
                 {
-                    if (methods[num3].threadId == threadId)
+                    if (methods[i].threadId == threadId)
                     {
                         length++;
                     }
@@ -52,9 +52,9 @@ namespace RandomPlayer
             {
                 terget.m_Methods = new FilterMethod[length];
 
-                for (num3 = 0; num3 < length; num3++)
+                for (i = 0; i < length; i++)
                 {
-                    terget.m_Methods[num3] = new FilterMethod();
+                    terget.m_Methods[i] = new FilterMethod();
                 }
             }
 
@@ -64,30 +64,30 @@ namespace RandomPlayer
             terget.m_OutputLength = this.m_OutputLength;
             terget.m_Options = this.m_Options;
 
-            // num4 packs matching steps together: with step threads 1, 2, 1 and threadId 1, source
-            // steps 0 and 2 land at target 0 and 1.
-            int num4 = 0;
+            // targetIndex packs matching steps together: with step threads 1, 2, 1 and threadId 1,
+            // source steps 0 and 2 land at target 0 and 1.
+            int targetIndex = 0;
             methods = m_Methods;
-            for (int num5 = 0; num5 < methods.Length; num5++)
+            for (int sourceIndex = 0; sourceIndex < methods.Length; sourceIndex++)
             {
-                if (threadId == 11004 || methods[num5].threadId == threadId)
+                if (threadId == 11004 || methods[sourceIndex].threadId == threadId)
                 {
                     // text and def are not copied, so a reused target step keeps its own values
                     // for them.
-                    terget.m_Methods[num4].threadId = methods[num5].threadId;
-                    terget.m_Methods[num4].methodId = this.m_Methods[num5].methodId;
-                    terget.m_Methods[num4].input1 = this.m_Methods[num5].input1;
-                    terget.m_Methods[num4].input2 = this.m_Methods[num5].input2;
-                    terget.m_Methods[num4].output = this.m_Methods[num5].output;
-                    terget.m_Methods[num4].param1 = this.m_Methods[num5].param1;
-                    terget.m_Methods[num4].param2 = this.m_Methods[num5].param2;
-                    terget.m_Methods[num4].param3 = this.m_Methods[num5].param3;
-                    terget.m_Methods[num4].param4 = this.m_Methods[num5].param4;
-                    terget.m_Methods[num4].paramD1 = this.m_Methods[num5].paramD1;
-                    terget.m_Methods[num4].paramD2 = this.m_Methods[num5].paramD2;
-                    terget.m_Methods[num4].fixed1 = this.m_Methods[num5].fixed1;
-                    terget.m_Methods[num4].fixed2 = this.m_Methods[num5].fixed2;
-                    num4++;
+                    terget.m_Methods[targetIndex].threadId = methods[sourceIndex].threadId;
+                    terget.m_Methods[targetIndex].methodId = this.m_Methods[sourceIndex].methodId;
+                    terget.m_Methods[targetIndex].input1 = this.m_Methods[sourceIndex].input1;
+                    terget.m_Methods[targetIndex].input2 = this.m_Methods[sourceIndex].input2;
+                    terget.m_Methods[targetIndex].output = this.m_Methods[sourceIndex].output;
+                    terget.m_Methods[targetIndex].param1 = this.m_Methods[sourceIndex].param1;
+                    terget.m_Methods[targetIndex].param2 = this.m_Methods[sourceIndex].param2;
+                    terget.m_Methods[targetIndex].param3 = this.m_Methods[sourceIndex].param3;
+                    terget.m_Methods[targetIndex].param4 = this.m_Methods[sourceIndex].param4;
+                    terget.m_Methods[targetIndex].paramD1 = this.m_Methods[sourceIndex].paramD1;
+                    terget.m_Methods[targetIndex].paramD2 = this.m_Methods[sourceIndex].paramD2;
+                    terget.m_Methods[targetIndex].fixed1 = this.m_Methods[sourceIndex].fixed1;
+                    terget.m_Methods[targetIndex].fixed2 = this.m_Methods[sourceIndex].fixed2;
+                    targetIndex++;
                 }
                 methods = m_Methods;
             }

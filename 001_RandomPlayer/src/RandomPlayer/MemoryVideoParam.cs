@@ -34,7 +34,7 @@ namespace RandomPlayer {
 			this.m_FilterSwitch = 0;
 			this.m_FilterId = 110;
 			this.m_FilterTrackBarC = new int[Globals.s_SystemConfig.m_VariableMethodsC.Length];
-			this.m_FilterTrackBar = new int[3];
+			this.m_FilterTrackBar = new int[Constant.CONFIG_TRACKBAR_MAX];
 			this.m_FilterTransmissionR = 0.0f;
 			this.m_FilterTransmissionG = 0.0f;
 			this.m_FilterTransmissionB = 1.0f;
@@ -52,7 +52,7 @@ namespace RandomPlayer {
 				this.m_FilterTrackBarC[i] = int.MinValue;
 			}
 
-			for (i = 0; i < 3; i++) {
+			for (i = 0; i < Constant.CONFIG_TRACKBAR_MAX; i++) {
 				this.m_FilterTrackBar[i] = int.MinValue;
 			}
 		}
@@ -102,9 +102,9 @@ namespace RandomPlayer {
 			}
 
 			//	フィルタ可変値の確認
-			if (terget.m_FilterTrackBar.Length != 3) {
-				terget.m_FilterTrackBar = new int[3];
-				for (i = 0; i < 3; i++) {
+			if (terget.m_FilterTrackBar.Length != Constant.CONFIG_TRACKBAR_MAX) {
+				terget.m_FilterTrackBar = new int[Constant.CONFIG_TRACKBAR_MAX];
+				for (i = 0; i < Constant.CONFIG_TRACKBAR_MAX; i++) {
 					terget.m_FilterTrackBar[i] = int.MinValue;
 				}
 			}
@@ -136,7 +136,7 @@ namespace RandomPlayer {
 			for (i = 0; i < Globals.s_SystemConfig.m_VariableMethodsC.Length; i++) {
 				terget.m_FilterTrackBarC[i] = this.m_FilterTrackBarC[i];
 			}
-			for (i = 0; i < 3; i++) {
+			for (i = 0; i < Constant.CONFIG_TRACKBAR_MAX; i++) {
 				terget.m_FilterTrackBar[i] = this.m_FilterTrackBar[i];
 			}
 

@@ -66,8 +66,7 @@ namespace msclr.interop
         public unsafe UnmanagedString(char** _to_object, string _from_object)
         {
             // A null source string yields IntPtr.Zero, which ReleaseString then skips.
-            IntPtr ip = Marshal.StringToHGlobalUni(_from_object);
-            _ip = ip;
+            _ip = Marshal.StringToHGlobalUni(_from_object);
             *_to_object = (char*)_ip.ToPointer();
         }
 
