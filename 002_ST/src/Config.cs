@@ -18,14 +18,13 @@ namespace ST
         /// </summary>
         public static object ReadConfig(String filePath, Type type)
         {
-            Boolean isExists = true;
 			FileStream fs = null;
             System.Object result = null;
             FileInfo fileInfo = new FileInfo(filePath);
 
             try
             {
-                if (fileInfo.Exists == isExists)
+                if (fileInfo.Exists)
                 {
                     // Generate a serializer object.
                     XmlSerializer xmlSerializer = new XmlSerializer(type, "http://www.ellebex.com/ns/CustomPDF");

@@ -41,7 +41,7 @@ namespace ST
                 return;
             }
 
-            string initializeInformation = null;
+            string keyPath = null;
 
             Exception registerError = null;
 
@@ -54,17 +54,17 @@ namespace ST
                 {
                     // Register FileAssociation info.
                     // Create open execute string.
-                    initializeInformation = @"SOFTWARE\Classes\" + m_Info.ApplicationShortName + m_Info.FileAssociations[i].Extension;
+                    keyPath = @"SOFTWARE\Classes\" + m_Info.ApplicationShortName + m_Info.FileAssociations[i].Extension;
                     if (m_Info.FileAssociations[i].Enable)
                     {
                         // Register default icon.
-                        registryKey = Registry.LocalMachine.CreateSubKey(initializeInformation + "\\" + @"DefaultIcon" + "\\");
+                        registryKey = Registry.LocalMachine.CreateSubKey(keyPath + "\\" + @"DefaultIcon" + "\\");
                         // Icon index 0 is the first icon resource in the executable.
                         registryKey.SetValue("", "\"" + m_Info.ApplicationPath + "\", 0", Microsoft.Win32.RegistryValueKind.String);
                         registryKey.Close();
 
                         // Register shell command info.
-                        registryKey = Registry.LocalMachine.CreateSubKey(initializeInformation + "\\" + @"shell\open\command" + "\\");
+                        registryKey = Registry.LocalMachine.CreateSubKey(keyPath + "\\" + @"shell\open\command" + "\\");
                         // The shell replaces %1 with the opened file's path; the quotes keep paths
                         // with spaces as one argument.
                         registryKey.SetValue("", "\"" + m_Info.ApplicationPath + "\" \"%1\"", Microsoft.Win32.RegistryValueKind.String);
@@ -74,15 +74,15 @@ namespace ST
                     {
                         // Disabled extensions lose their ProgID tree; false means no error when it
                         // is already absent.
-                        Registry.LocalMachine.DeleteSubKeyTree(initializeInformation, false);
+                        Registry.LocalMachine.DeleteSubKeyTree(keyPath, false);
                     }
                 }
 
 
                 // Create registration information path.
                 applicationClientInfoPrefix = @"SOFTWARE\Clients\" + m_Info.ClientType + @"\" + m_Info.CanonicalName + @"\";
-                initializeInformation = applicationClientInfoPrefix + "Capabilities" + "\\";
-                registryKey = Registry.LocalMachine.CreateSubKey(initializeInformation);
+                keyPath = applicationClientInfoPrefix + "Capabilities" + "\\";
+                registryKey = Registry.LocalMachine.CreateSubKey(keyPath);
 
                 //Register  capability info.
                 registryKey.SetValue("ApplicationDescription", m_Info.ApplicationDescription, Microsoft.Win32.RegistryValueKind.ExpandString);
@@ -90,7 +90,7 @@ namespace ST
                 registryKey.SetValue("ApplicationIcon", "\"" + m_Info.ApplicationPath + "\",0", Microsoft.Win32.RegistryValueKind.ExpandString);
                 registryKey.Close();
                 // Maps each extension to its ProgID under Capabilities\FileAssociations.
-                registryKey = Registry.LocalMachine.CreateSubKey(initializeInformation + "FileAssociations" + "\\");
+                registryKey = Registry.LocalMachine.CreateSubKey(keyPath + "FileAssociations" + "\\");
                 
                 for (int i = 0; i < m_Info.FileAssociations.Length; i++)
                 {

@@ -30,17 +30,17 @@ namespace ST
                     if(acceptArgs[key] != null)
                     {
                         int lastIndex = (int)acceptArgs[key] + i;
-                        int tmpi = i + 1;
-                        if (tmpi <= lastIndex)
+                        int valueIndex = i + 1;
+                        if (valueIndex <= lastIndex)
                         {
                             // An argument starting with "-" is never taken as a value; the outer
                             // loop reads it as the next switch.
-                            while (tmpi < args.Length && !args[tmpi].StartsWith("-") && tmpi != args.Length)
+                            while (valueIndex < args.Length && !args[valueIndex].StartsWith("-") && valueIndex != args.Length)
                             {
-                                arg.Add(args[tmpi]);
+                                arg.Add(args[valueIndex]);
                                 i++;
-                                tmpi++;
-                                if (tmpi > lastIndex)
+                                valueIndex++;
+                                if (valueIndex > lastIndex)
                                 {
                                     break;
                                 }
