@@ -213,7 +213,7 @@ namespace RandomPlayer
     {
       int row, col;
       int width, height;
-      if (Globals.s_CurrentPlaylist.m_Style == 0)
+      if (Globals.s_CurrentPlaylist.m_Style == (int)Globals.Style.Nomal)
       {
         // 全画面表示
         col = 1;
@@ -460,56 +460,39 @@ namespace RandomPlayer
       // リストの作成は，行の個数が求まったら。
       int row;
       int col;
-      int wallPaperWidth;
-      double tempInfo;
-      int adjust1;
-      int adjust2;
-      int adjust3;
-      int adjust4;
-      int adjust5;
-      int adjust6;
+      double clipCount;
       splitInfo1.row = 1;
-      int temp = height;
-      splitInfo1.height = temp;
-      tempInfo = (double)length;
+      splitInfo1.height = height;
+      clipCount = (double)length;
       // Column count starts at the clip count, so a length of zero gives zero columns and both
       // loops end at once; the height divisions never divide by zero because the row and column
       // counters start at 1.
-      col = (int)Math.Ceiling(tempInfo);
+      col = (int)Math.Ceiling(clipCount);
       splitInfo1.col = col;
-      adjust1 = temp * 16 / 9;
-      splitInfo1.width = adjust1;
-      if (adjust1 * col > width)
+      splitInfo1.width = height * 16 / 9;
+      if (splitInfo1.width * col > width)
       {
         do
         {
-          adjust2 = splitInfo1.row;
-          adjust2++;
-          splitInfo1.row = adjust2;
-          splitInfo1.height = height / adjust2;
-          splitInfo1.col = (int)Math.Ceiling(tempInfo / splitInfo1.row);
-          adjust3 = splitInfo1.height * 16 / 9;
-          splitInfo1.width = adjust3;
-        } while (splitInfo1.col * adjust3 > width);
+          splitInfo1.row++;
+          splitInfo1.height = height / splitInfo1.row;
+          splitInfo1.col = (int)Math.Ceiling(clipCount / splitInfo1.row);
+          splitInfo1.width = splitInfo1.height * 16 / 9;
+        } while (splitInfo1.col * splitInfo1.width > width);
       }
       splitInfo2.col = 1;
-      wallPaperWidth = width; // 求めるサイズ
-      splitInfo2.width = wallPaperWidth;
+      splitInfo2.width = width; // 求めるサイズ
       splitInfo2.row = col;
-      adjust4 = wallPaperWidth * 9 / 16;
-      splitInfo2.height = adjust4;
-      if (adjust4 * col > height)
+      splitInfo2.height = width * 9 / 16;
+      if (splitInfo2.height * col > height)
       {
         do
         {
-          adjust5 = splitInfo2.col;
-          adjust5++;
-          splitInfo2.col = adjust5;
-          splitInfo2.width = width / adjust5;
-          splitInfo2.row = (int)Math.Ceiling(tempInfo / splitInfo2.col);
-          adjust6 = splitInfo2.width * 9 / 16;
-          splitInfo2.height = adjust6;
-        } while (splitInfo2.row * adjust6 > height);
+          splitInfo2.col++;
+          splitInfo2.width = width / splitInfo2.col;
+          splitInfo2.row = (int)Math.Ceiling(clipCount / splitInfo2.col);
+          splitInfo2.height = splitInfo2.width * 9 / 16;
+        } while (splitInfo2.row * splitInfo2.height > height);
       }
       // Only width is compared; tiles keep 16:9, so wider also means larger.
       if (splitInfo1.width > splitInfo2.width)

@@ -171,10 +171,7 @@ namespace RandomPlayer
                 // boxed as one element so the delegate receives it as its int[] parameter.
                 if (Globals.s_MainForm.InvokeRequired)
                 {
-                    object[] objs = new object[2];
-                    objs[0] = no;
-                    objs[1] = args;
-                    Globals.s_MainForm.Invoke(Globals.s_MainForm.m_MainFormProcessDelegate, objs);
+                    Globals.s_MainForm.Invoke(Globals.s_MainForm.m_MainFormProcessDelegate, new object[] { no, args });
                 }
                 else
                 {
@@ -1257,9 +1254,7 @@ namespace RandomPlayer
             {
                 if (InvokeRequired)
                 {
-                    object[] objs = new object[1];
-                    objs[0] = visible;
-                    Invoke(m_VideoControlDelegate, objs);
+                    Invoke(m_VideoControlDelegate, new object[] { visible });
                 }
                 else
                 {

@@ -57,15 +57,15 @@ namespace RandomPlayer
         /// </summary>
         public int GetMaxFilterId()
         {
-            int num = -1;
+            int max = -1;
             int i = 0;
             FilterConfig[] mFilterConfigs = this.m_FilterConfigs;
             for (int length = mFilterConfigs.Length; i < length; i++)
             {
                 int mFilterId = mFilterConfigs[i].m_FilterId;
-                num = ((num < mFilterId) ? mFilterId : num);
+                max = ((max < mFilterId) ? mFilterId : max);
             }
-            return num + 1;
+            return max + 1;
         }
 
         /// <summary>
@@ -289,8 +289,7 @@ namespace RandomPlayer
             {
                 if (methods[i] != null)
                 {
-                    int num = i;
-                    grid.Rows[i].Cells[0].Value = num.ToString("00");
+                    grid.Rows[i].Cells[0].Value = i.ToString("00");
                     grid.Rows[i].Cells[1].Value = methods[i].threadId;
                     grid.Rows[i].Cells[2].Value = methods[i].methodId;
                     grid.Rows[i].Cells[3].Value = methods[i].input1;
@@ -320,7 +319,7 @@ namespace RandomPlayer
         public void FilterGrid_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
             DataGridView dataGridView = (DataGridView)sender;
-            int num = dataGridView.RowCount - 1;
+            int lastRow = dataGridView.RowCount - 1;
             if (e.RowIndex != -1)
             {
                 if (e.ColumnIndex == 16)
@@ -328,7 +327,7 @@ namespace RandomPlayer
                     object[] values = new object[0];
                     dataGridView.Rows.Insert(e.RowIndex, values);
                 }
-                else if (e.ColumnIndex == 17 && e.RowIndex != num)
+                else if (e.ColumnIndex == 17 && e.RowIndex != lastRow)
                 {
                     dataGridView.Rows.RemoveAt(e.RowIndex);
                 }
@@ -450,8 +449,8 @@ namespace RandomPlayer
             }
             else
             {
-                int num = m_FilterSelect.SelectedIndex - 1;
-                filterConfig = Globals.s_SystemConfig.m_FilterConfigs[num];
+                int index = m_FilterSelect.SelectedIndex - 1;
+                filterConfig = Globals.s_SystemConfig.m_FilterConfigs[index];
                 filterConfig.m_FilterId = Utility.StringToInt(m_FilterId.Text, -1);
                 filterConfig.m_FilterName = m_FilterName.Text;
                 filterConfig.m_Options = Utility.StringToInt(m_FilterOptions.Text, 0);
@@ -470,15 +469,15 @@ namespace RandomPlayer
             // reload.
             if (Globals.s_Conv != null)
             {
-                int num2 = 0;
-                if (num2 < Globals.s_Conv.m_VideoLength)
+                int vId = 0;
+                if (vId < Globals.s_Conv.m_VideoLength)
                 {
                     do
                     {
-                        Globals.s_Conv.SetMemoryVideoParam(num2);
-                        num2++;
+                        Globals.s_Conv.SetMemoryVideoParam(vId);
+                        vId++;
                     }
-                    while (num2 < Globals.s_Conv.m_VideoLength);
+                    while (vId < Globals.s_Conv.m_VideoLength);
                 }
             }
         }

@@ -258,7 +258,7 @@ namespace RandomPlayer
             // switches not listed here take none.
             argOptions.Add("-P", 1);
             var etc = new Hashtable();
-            System.Collections.ArrayList tmpOps;
+            System.Collections.ArrayList values;
             var etcArgs = new System.Collections.ArrayList();
 
             for (i = 0; i < args.Length; ++i)
@@ -267,23 +267,23 @@ namespace RandomPlayer
                 {
                     // Switch keys are stored upper-case, so "-p" and "-P" are the same switch.
                     key = args[i].ToUpper();
-                    tmpOps = new System.Collections.ArrayList();
+                    values = new System.Collections.ArrayList();
                     if (argOptions[key] != null)
                     {
-                        int num = (int)argOptions[key] + i;
+                        int lastIndex = (int)argOptions[key] + i;
                         j = i + 1;
-                        if (j <= num)
+                        if (j <= lastIndex)
                         {
                             // Values stop at the next argument starting with "-" or at the
                             // switch's limit. Example: "-p a b" gives -P = [a] and etcArgs = [b].
                             while (j < args.Length && !args[j].StartsWith("-"))
                             {
-                                tmpOps.Add(args[j]);
+                                values.Add(args[j]);
                                 // Advancing i stops a consumed value from being read again as a
                                 // free argument.
                                 i += 1;
                                 j += 1;
-                                if (j > num)
+                                if (j > lastIndex)
                                 {
                                     break;
                                 }
@@ -291,7 +291,7 @@ namespace RandomPlayer
                         }
                     }
                     // A switch given twice keeps its last values.
-                    etc[key] = tmpOps;
+                    etc[key] = values;
                 }
                 else
                 {

@@ -57,7 +57,7 @@ namespace RandomPlayer
                 Globals.s_ToolTip.SetToolTip(this.m_Stop, Utility.GetString("rs_Command_Stop"));
             }
             // Style 2 playlists get no shuffle button, so its column stays at zero width.
-            if (Globals.s_CurrentPlaylist.m_Style != 2)
+            if (Globals.s_CurrentPlaylist.m_Style != SC_CONVERT_STYLE.DYNAMIC)
             {
                 this.m_Shuffle = AddControls.CreateButton(idBits | 0x20050000, 1, "shuffle-32.png", null);
                 Globals.s_ToolTip.SetToolTip(this.m_Shuffle, Utility.GetString("rs_Command_File_Randam"));
@@ -66,7 +66,7 @@ namespace RandomPlayer
             // and, in style 2, only for id 0.
             if (videoLength == 1 || !this.m_MainControl)
             {
-                if ((Globals.s_CurrentPlaylist.m_Style != 2) || (this.m_Id == 0))
+                if ((Globals.s_CurrentPlaylist.m_Style != SC_CONVERT_STYLE.DYNAMIC) || (this.m_Id == 0))
                 {
                     this.m_Config = AddControls.CreateButton(idBits | 0x20090000, 1, "settings-12-32.png", null);
                     this.m_Config.MouseEnter += new EventHandler(this.Config_MouseEnter);
@@ -692,10 +692,9 @@ namespace RandomPlayer
 
         public static void VideoControl_Config(int vId)
         {
-            if (Globals.s_CurrentPlaylist.m_Style != 2)
+            if (Globals.s_CurrentPlaylist.m_Style != SC_CONVERT_STYLE.DYNAMIC)
             {
-                bool flag = !Globals.s_AddControls.m_ConfigSwitch.Checked;
-                Globals.s_AddControls.m_ConfigSwitch.Checked = flag;
+                Globals.s_AddControls.m_ConfigSwitch.Checked = !Globals.s_AddControls.m_ConfigSwitch.Checked;
             }
         }
 
