@@ -77,11 +77,11 @@ internal unsafe partial class Module1
         if (RandomPlayer.Globals.s_Conv != null)
         {
             RandomPlayer.Globals.s_CurrentPlaylist.m_MVP[vId].m_SoundMute = onOff;
-            RandomPlayer.MemoryVideoParam temp = RandomPlayer.Globals.s_CurrentPlaylist.m_MVP[vId];
+            RandomPlayer.MemoryVideoParam memoryParam = RandomPlayer.Globals.s_CurrentPlaylist.m_MVP[vId];
             // A muted video's component is set to 0 while m_SoundVolume keeps the stored level for
             // unmuting; the overall mute acts on the mix alone, so unmuting it needs no change here.
-            if (!temp.m_SoundMute)
-                SetSoundComponentVolume(RandomPlayer.Globals.s_Conv.m_VideoParams[vId].soundComponent, temp.m_SoundVolume);
+            if (!memoryParam.m_SoundMute)
+                SetSoundComponentVolume(RandomPlayer.Globals.s_Conv.m_VideoParams[vId].soundComponent, memoryParam.m_SoundVolume);
             else
                 SetSoundComponentVolume(RandomPlayer.Globals.s_Conv.m_VideoParams[vId].soundComponent, 0f);
             if (RandomPlayer.Globals.s_AddControls.m_VolumeBar.Visible)
