@@ -877,11 +877,7 @@ namespace RandomPlayer
         {
             if (m_SplitControlDrugFlg == 1)
             {
-                Point xy = new Point();
-                Point pos = Cursor.Position;
-                xy.X = Cursor.Position.X;
-                xy.Y = pos.Y;
-                System.Drawing.Point position = Globals.s_MainForm.PointToClient(xy);
+                System.Drawing.Point position = Globals.s_MainForm.PointToClient(Cursor.Position);
                 RepaintSplitControl(false, position.X, position.Y);
             }
         }
@@ -911,12 +907,7 @@ namespace RandomPlayer
                 int vId = (Int32)m_ConfigControl.Tag;
                 if (m_BarControlDrugFlg == 1)
                 {
-                    Point xy = new Point();
-                    Point pos = Cursor.Position;
-
-                    xy.X = Cursor.Position.X;
-                    xy.Y = pos.Y;
-                    System.Drawing.Point position = Globals.s_MainForm.PointToClient(xy);
+                    System.Drawing.Point position = Globals.s_MainForm.PointToClient(Cursor.Position);
 
                     // The new height is the distance from the cursor up to the video panel's top,
                     // clamped to the range 300 up to the space available. For example, with the
@@ -1619,18 +1610,16 @@ namespace RandomPlayer
                 // Only a middle-button release reaches this point. A left release clears dropper
                 // mode and then also falls through to sample the colour. A right release cancels
                 // and returns without sampling.
-                Screen g = Screen.FromControl(Globals.s_MainForm);
-                Bitmap printscreen = new Bitmap(g.Bounds.Width, g.Bounds.Height);
+                Screen screen = Screen.FromControl(Globals.s_MainForm);
+                Bitmap printscreen = new Bitmap(screen.Bounds.Width, screen.Bounds.Height);
                 var graphics = Graphics.FromImage(printscreen);
-                graphics.CopyFromScreen(g.Bounds.X, g.Bounds.Y, 0, 0, printscreen.Size);   //スクリーン全体をキャプチャー
+                graphics.CopyFromScreen(screen.Bounds.X, screen.Bounds.Y, 0, 0, printscreen.Size);   //スクリーン全体をキャプチャー
                 if (graphics != null) graphics.Dispose();
-                Point pos = new Point();
-                pos.X = Cursor.Position.X;
-                pos.Y = Cursor.Position.Y;
+                Point pos = Cursor.Position;
 
                 // Cursor.Position is in virtual-screen coordinates and the bitmap holds the form's
                 // screen from its own top-left corner, so the cursor is moved by that corner.
-                Color pixelColor = printscreen.GetPixel(pos.X - g.Bounds.X, pos.Y - g.Bounds.Y);
+                Color pixelColor = printscreen.GetPixel(pos.X - screen.Bounds.X, pos.Y - screen.Bounds.Y);
                 printscreen.Dispose();
                 SetTransmissionColor(index, pixelColor);
             }

@@ -578,17 +578,16 @@ namespace RandomPlayer
         GetAllFiles(Path.GetDirectoryName(file), "*.*", files, false);  // Fasleで一つのフォルダ以下は読まない
         files.Sort();
         fileCount = 0;
-        foreach (string file1 in files)
+        foreach (string folderFile in files)
         { // プレイリスト用のフォルダ内を全部走査
-          string sfile = file1;
-          if (Utility.CheckFile(sfile) == true)
+          if (Utility.CheckFile(folderFile) == true)
           { // 条件が成立（対象ファイルだったら）
             //  patternに入っているかどうか
-            if (file.Equals(sfile))
+            if (file.Equals(folderFile))
             {
               result = fileCount;
             }
-            m_Files.Add(sfile);
+            m_Files.Add(folderFile);
             fileCount++;
           }
         }
