@@ -48,38 +48,38 @@ namespace RandomPlayer
             // Only the low byte of the id goes into each button code, so id -1 gives 0xff and id 2
             // gives 0x02.
             int idBits = id & 0xff;
-            this.m_Start = AddControls.CreateButton(idBits | 0x20020000, 1, null, null);
-            this.m_Sound = AddControls.CreateButton(idBits | 0x20030000, 1, null, null);
+            this.m_Start = AddControls.CreateButton(idBits | Constant.BT_VIDEO_START, 1, null, null);
+            this.m_Sound = AddControls.CreateButton(idBits | Constant.BT_VIDEO_SOUND, 1, null, null);
             this.m_Sound.MouseEnter += new System.EventHandler(this.Sound_MouseEnter);
             if (this.m_MainControl)
             {
-                this.m_Stop = AddControls.CreateButton(idBits | 0x20040000, 1, "stop-32.png", null);
+                this.m_Stop = AddControls.CreateButton(idBits | Constant.BT_VIDEO_STOP, 1, "stop-32.png", null);
                 Globals.s_ToolTip.SetToolTip(this.m_Stop, Utility.GetString("rs_Command_Stop"));
             }
             // Style 2 playlists get no shuffle button, so its column stays at zero width.
             if (Globals.s_CurrentPlaylist.m_Style != SC_CONVERT_STYLE.DYNAMIC)
             {
-                this.m_Shuffle = AddControls.CreateButton(idBits | 0x20050000, 1, "shuffle-32.png", null);
+                this.m_Shuffle = AddControls.CreateButton(idBits | Constant.BT_VIDEO_SHUFFLE, 1, "shuffle-32.png", null);
                 Globals.s_ToolTip.SetToolTip(this.m_Shuffle, Utility.GetString("rs_Command_File_Randam"));
             }
             // A config button exists when there is a single video or this is not the main control,
-            // and, in style 2, only for id 0.
+            // and, in the chroma-key style, only for id 0.
             if (videoLength == 1 || !this.m_MainControl)
             {
                 if ((Globals.s_CurrentPlaylist.m_Style != SC_CONVERT_STYLE.DYNAMIC) || (this.m_Id == 0))
                 {
-                    this.m_Config = AddControls.CreateButton(idBits | 0x20090000, 1, "settings-12-32.png", null);
+                    this.m_Config = AddControls.CreateButton(idBits | Constant.BT_VIDEO_CONFIG, 1, "settings-12-32.png", null);
                     this.m_Config.MouseEnter += new EventHandler(this.Config_MouseEnter);
                     Globals.s_ToolTip.SetToolTip(this.m_Config, Utility.GetString("rs_ToolTip_Config"));
                 }
             }
-            if (((videoLength != 1) && !this.m_MainControl) && (Globals.s_CurrentPlaylist.m_Style != 2))
+            if (((videoLength != 1) && !this.m_MainControl) && (Globals.s_CurrentPlaylist.m_Style != SC_CONVERT_STYLE.DYNAMIC))
             {
-                this.m_Resize = AddControls.CreateButton(idBits | 0x20100000, 1, null, null);
+                this.m_Resize = AddControls.CreateButton(idBits | Constant.BT_CONVERT_CANCEL, 1, null, null);
             }
             if (this.m_MainControl)
             {
-                this.m_Fullscreen = AddControls.CreateButton(idBits | 0x20110000, 1, null, null);
+                this.m_Fullscreen = AddControls.CreateButton(idBits | Constant.BT_VIDEO_FULL, 1, null, null);
             }
             this.m_Time1 = AddControls.CreateLabel("", 10f);
             this.m_Time1.TextAlign = ContentAlignment.MiddleRight;
@@ -343,7 +343,7 @@ namespace RandomPlayer
                         panelTop += overflow;
                     }
                 }
-                if (Globals.s_CurrentPlaylist.m_Style == 2)
+                if (Globals.s_CurrentPlaylist.m_Style == SC_CONVERT_STYLE.DYNAMIC)
                 {
                     // In style 2 the 0x100 state places the panel a full panel height higher than
                     // the video bottom.
@@ -707,27 +707,25 @@ namespace RandomPlayer
             }
             else if (Globals.s_CurrentPlaylist.m_SplitVid == vId)
             {
-                if (Globals.s_CurrentPlaylist.m_SplitMode == 0x2010000)
+                if (Globals.s_CurrentPlaylist.m_SplitMode == SC_SPLIT_MODE.NORMAL)
                 {
-                    Playlist playlist = Globals.s_CurrentPlaylist;
-                    playlist.m_SplitMode = playlist.m_SplitModeOld;
+                    Globals.s_CurrentPlaylist.m_SplitMode = Globals.s_CurrentPlaylist.m_SplitModeOld;
                 }
                 else
                 {
-                    Globals.s_CurrentPlaylist.m_SplitMode = 0x2010000;
+                    Globals.s_CurrentPlaylist.m_SplitMode = SC_SPLIT_MODE.NORMAL;
                 }
             }
             else
             {
-                Playlist playlist2 = Globals.s_CurrentPlaylist;
-                playlist2.m_SplitMode = playlist2.m_SplitModeOld;
+                Globals.s_CurrentPlaylist.m_SplitMode = Globals.s_CurrentPlaylist.m_SplitModeOld;
             }
             // Must be stored after the comparison above, which reads the previous video id.
             Globals.s_CurrentPlaylist.m_SplitVid = vId;
             int splitMode = Globals.s_CurrentPlaylist.m_SplitMode;
-            // This method only stores a mode other than 0x2010000 as the old mode, and shows the
-            // split control only for those modes.
-            if (splitMode != 0x2010000)
+            // This method only stores a mode other than NORMAL as the old mode, and shows the split
+            // control only for those modes.
+            if (splitMode != SC_SPLIT_MODE.NORMAL)
             {
                 Globals.s_CurrentPlaylist.m_SplitModeOld = splitMode;
                 Globals.s_AddControls.m_SplitControl.Visible = true;
