@@ -264,8 +264,8 @@ namespace RandomPlayer
             m_FilterName.Text = filterConfig.m_FilterName;
             m_FilterOptions.Text = filterConfig.m_Options.ToString();
             m_FilterTimeLag.Text = filterConfig.m_TimeLag.ToString();
-            LoadFilterConfig(m_FilterMethods, Globals.s_SystemConfig.m_FilterConfigs[index].m_Methods);
-            LoadFilterConfig(m_FilterVariable, Globals.s_SystemConfig.m_FilterConfigs[index].m_VariableMethods);
+            LoadFilterConfig(m_FilterMethods, filterConfig.m_Methods);
+            LoadFilterConfig(m_FilterVariable, filterConfig.m_VariableMethods);
         }
 
         /// <summary>
